@@ -1,0 +1,400 @@
+using System;
+using System.Reflection;
+
+public partial class Arithmetic
+{
+	private sealed partial class DoubleValue : Arithmetic.EmptyValue
+	{
+		/// <summary>
+		/// In a 32-bit process the double is first truncated to 32 bits so the result fits the
+		/// native width; for example 4294967297.0 becomes 1 there but stays 4294967297 in a 64-bit
+		/// process. Out-of-range or NaN values give unspecified results under unchecked.
+		/// </summary>
+		public override nuint ToUIntPtr() { return unchecked((UIntPtr) (IntPtr.Size == 4 ? (ulong) (uint) doubleValue : (ulong) doubleValue)); }
+		/// <summary>
+		/// Same width rule as ToUIntPtr, using signed truncation to 32 bits in a 32-bit process.
+		/// </summary>
+		public override nint ToIntPtr() { return unchecked((IntPtr) (IntPtr.Size == 4 ? (long) (int) doubleValue : (long) doubleValue)); }
+		public override long ToInt642() { return unchecked((long) doubleValue); }
+		public override ulong ToUInt64() { return unchecked((ulong) doubleValue); }
+		public override float ToSingle() { return unchecked((float) doubleValue); }
+		public override double ToDouble() { return unchecked((double) doubleValue); }
+
+		/// <summary>
+		/// Throws InvalidCastException unless the object is a boxed double exactly; a boxed float
+		/// or int is not converted.
+		/// </summary>
+		public override void SetObject(object value) { doubleValue = (double) value; }
+
+		/// <summary>
+		/// When unwrap is set, both operands are unwrapped before conversion. Division by zero
+		/// follows IEEE rules and yields infinity or NaN, not an exception.
+		/// </summary>
+		public static Arithmetic.IValue Divide(Arithmetic.IValue left, Arithmetic.IValue right, bool unwrap) { return new DoubleValue((unwrap ? left.Unwrap() : left).ToDouble() / (unwrap ? right.Unwrap() : right).ToDouble()); }
+
+		public override uint ToUInt32() { return unchecked((uint) doubleValue); }
+	}
+
+	private sealed partial class StringValue : Arithmetic.EmptyValue
+	{
+		private string text;
+
+		public override TypeCode GetTypeCode() { return TypeCode.Object; }
+		/// <summary>
+		/// Truthiness depends only on null, so an empty string still counts as true.
+		/// </summary>
+		public override bool ToBoolean() { return text != null; }
+
+		public override Type GetValueType() { return typeof(string); }
+
+		public override string ToString() { return text; }
+		public override object GetObject() { return text; }
+		public override Arithmetic.IValue CloneValue() { return new StringValue(text); }
+
+		/// <summary>
+		/// Null stays null instead of becoming an empty string; any other value goes through
+		/// Convert.ToString.
+		/// </summary>
+		public override void SetObject(object value) { text = value == null ? null : Convert.ToString(value); }
+	}
+
+	private sealed class Int16Value : Arithmetic.IValue
+	{
+		private short int16Number;
+
+		public override int ToInt322() { return int16Number; }
+		public override ushort ToUInt16() { return unchecked((ushort) int16Number); }
+		public override sbyte ToSByte() { return unchecked((sbyte) int16Number); }
+		public override Arithmetic.IValue CloneValue() { return new Int16Value(int16Number); }
+		public override byte ToByte() { return unchecked((byte) int16Number); }
+
+		/// <summary>
+		/// Convert.ToInt16 throws OverflowException for out-of-range numbers and FormatException
+		/// for unparsable strings rather than truncating.
+		/// </summary>
+		public override void SetObject(object value) { int16Number = Convert.ToInt16(value); }
+
+		public override uint ToUInt32() { return unchecked((uint) int16Number); }
+		public override short ToInt16() { return unchecked((short) int16Number); }
+		public override object GetObject() { return int16Number; }
+		public override Type GetValueType() { return typeof(short); }
+
+		/// <summary>
+		/// Small integer types widen to a 32-bit holder, in keeping with evaluation-stack
+		/// promotion; short sign-extends, so -1 stays -1.
+		/// </summary>
+		public override Arithmetic.EmptyValue GetCategory()
+		{
+			var number = ToInt322();
+			return new Int32Value(number);
+		}
+
+		public Int16Value(short value) { int16Number = value; }
+	}
+
+	private sealed class UInt16Value : Arithmetic.IValue
+	{
+		private ushort uint16Number;
+
+		public override uint ToUInt32() { return (uint) uint16Number; }
+		public override int ToInt322() { return unchecked((int) uint16Number); }
+		public override object GetObject() { return uint16Number; }
+		public override ushort ToUInt16() { return unchecked((ushort) uint16Number); }
+		public override sbyte ToSByte() { return unchecked((sbyte) (ushort) uint16Number); }
+
+		public override void SetObject(object value) { uint16Number = Convert.ToUInt16(value); }
+
+		public override Type GetValueType() { return typeof(ushort); }
+		public override byte ToByte() { return unchecked((byte) uint16Number); }
+		public override Arithmetic.IValue CloneValue() { return new UInt16Value(uint16Number); }
+
+		/// <summary>
+		/// ushort zero-extends, so 65535 becomes 65535, not -1.
+		/// </summary>
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+		public override short ToInt16() { return unchecked((short) (ushort) uint16Number); }
+
+		public UInt16Value(ushort value) { uint16Number = value; }
+	}
+
+	private sealed partial class BoolValue : Arithmetic.IValue
+	{
+		private bool flag;
+
+		public override void SetObject(object value) { flag = Convert.ToBoolean(value); }
+		public override object GetObject() { return flag; }
+		public override Arithmetic.IValue CloneValue() { return new BoolValue(flag); }
+
+		/// <summary>
+		/// false maps to 0 and true to 1, so the flag can join integer arithmetic.
+		/// </summary>
+		public override int ToInt322() { return !flag ? 0 : 1; }
+
+		public override Arithmetic.EmptyValue GetCategory()
+		{
+			var number = ToInt322();
+			return new Int32Value(number);
+		}
+	}
+
+	private sealed class CharValue : Arithmetic.IValue
+	{
+		private char character;
+
+		public override byte ToByte() { return unchecked((byte) character); }
+		public override short ToInt16() { return unchecked((short) character); }
+		/// <summary>
+		/// A char widens by its code unit value, with no sign extension.
+		/// </summary>
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+		public override sbyte ToSByte() { return unchecked((sbyte) character); }
+		public override ushort ToUInt16() { return character; }
+		public override object GetObject() { return character; }
+		public override Arithmetic.IValue CloneValue() { return new CharValue(character); }
+
+		public override Type GetValueType() { return typeof(char); }
+
+		public override int ToInt322() { return character; }
+		public override void SetObject(object value) { character = Convert.ToChar(value); }
+		public override uint ToUInt32() { return character; }
+
+		public CharValue(char value) { character = value; }
+	}
+
+	private sealed class ByteValue : Arithmetic.IValue
+	{
+		private byte byteNumber;
+
+		public override sbyte ToSByte() { return unchecked((sbyte) byteNumber); }
+		public override object GetObject() { return byteNumber; }
+
+		public override void SetObject(object value) { byteNumber = Convert.ToByte(value); }
+
+		public override int ToInt322() { return byteNumber; }
+		public override byte ToByte() { return unchecked((byte) byteNumber); }
+		public override Arithmetic.IValue CloneValue() { return new ByteValue(byteNumber); }
+		public override uint ToUInt32() { return unchecked((uint) byteNumber); }
+		public override Type GetValueType() { return typeof(byte); }
+		public override ushort ToUInt16() { return byteNumber; }
+		/// <summary>
+		/// byte zero-extends, so 255 stays 255.
+		/// </summary>
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+
+		public override short ToInt16() { return unchecked((short) byteNumber); }
+
+		public ByteValue(byte value) { byteNumber = value; }
+	}
+
+	private sealed class SByteValue : Arithmetic.IValue
+	{
+		private sbyte sbyteNumber;
+
+		public override int ToInt322() { return sbyteNumber; }
+		public override ushort ToUInt16() { return unchecked((ushort) sbyteNumber); }
+		public override object GetObject() { return sbyteNumber; }
+		public override sbyte ToSByte() { return sbyteNumber; }
+		public override short ToInt16() { return sbyteNumber; }
+		/// <summary>
+		/// sbyte sign-extends, so -1 stays -1 and not 255.
+		/// </summary>
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+		public override Arithmetic.IValue CloneValue() { return new SByteValue(sbyteNumber); }
+		public override byte ToByte() { return unchecked((byte) (sbyte) sbyteNumber); }
+
+		public override void SetObject(object value) { sbyteNumber = Convert.ToSByte(value); }
+
+		public override uint ToUInt32() { return unchecked((uint) sbyteNumber); }
+
+		public SByteValue(sbyte value) { sbyteNumber = value; }
+	}
+
+	private sealed class UInt32Value : Arithmetic.IValue
+	{
+		private uint uint32Number;
+
+		public override int ToInt322() { return unchecked((int) uint32Number); }
+		public override object GetObject() { return uint32Number; }
+		public override short ToInt16() { return unchecked((short) uint32Number); }
+		public override uint ToUInt32() { return uint32Number; }
+		public override ushort ToUInt16() { return unchecked((ushort) uint32Number); }
+		public override byte ToByte() { return unchecked((byte) uint32Number); }
+		public override sbyte ToSByte() { return unchecked((sbyte) uint32Number); }
+
+		public override void SetObject(object value) { uint32Number = Convert.ToUInt32(value); }
+
+		/// <summary>
+		/// Values at or above 2^31 wrap negative, e.g. 0xFFFFFFFF becomes -1; the bit pattern is
+		/// kept, not the magnitude.
+		/// </summary>
+		public override Arithmetic.EmptyValue GetCategory()
+		{
+			var number = ToInt322();
+			return new Int32Value(number);
+		}
+
+		public override Arithmetic.IValue CloneValue() { return new UInt32Value(uint32Number); }
+
+		public UInt32Value(uint value) { uint32Number = value; }
+	}
+
+	private sealed partial class UInt64Value : Arithmetic.IValue
+	{
+		private ulong uint64Number;
+
+		public override ulong ToUInt64() { return uint64Number; }
+		public override uint ToUInt32() { return unchecked((uint) uint64Number); }
+
+		public override void SetObject(object value) { uint64Number = Convert.ToUInt64(value); }
+
+		/// <summary>
+		/// Unsigned 64-bit values share the signed 64-bit category; values at or above 2^63 wrap
+		/// negative.
+		/// </summary>
+		public override Arithmetic.EmptyValue GetCategory() { return new Int64Value(ToInt642()); }
+
+		public override long ToInt642() { return unchecked((long) uint64Number); }
+		public override sbyte ToSByte() { return unchecked((sbyte) uint64Number); }
+		public override int ToInt322() { return unchecked((int) uint64Number); }
+		public override Arithmetic.IValue CloneValue() { return new UInt64Value(uint64Number); }
+		public override short ToInt16() { return unchecked((short) uint64Number); }
+		public override byte ToByte() { return unchecked((byte) uint64Number); }
+		public override ushort ToUInt16() { return unchecked((ushort) uint64Number); }
+		public override Type GetValueType() { return typeof(ulong); }
+		public override object GetObject() { return uint64Number; }
+	}
+
+	private sealed partial class ObjectValue : Arithmetic.EmptyValue
+	{
+		private object reference;
+
+		/// <summary>
+		/// True for any non-null reference, including boxed zero or false.
+		/// </summary>
+		public override bool ToBoolean() { return reference != null; }
+		public override Arithmetic.IValue CloneValue() { return new ObjectValue(reference); }
+		public override Type GetValueType() { return typeof(object); }
+		public override object GetObject() { return reference; }
+
+		public static Arithmetic.IValue Compare(Arithmetic.IValue left, Arithmetic.IValue right)
+		{
+			object rightObject;
+			int result;
+			{
+				var leftValue = left.GetObject();
+				var rightValue = right.GetObject();
+				rightObject = rightValue;
+				// Reference comparison yields a flag set rather than -1/0/1: 16 when both are the
+				// same object or both null, 8 when only the right side is null, 64 otherwise. A
+				// null left with a non-null right also gives 64.
+				result = leftValue == rightObject ? 16 : rightObject == null ? 8 : 64;
+			}
+
+			return new Int32Value(result);
+		}
+
+		public override TypeCode GetTypeCode() { return TypeCode.Object; }
+
+		public override void SetObject(object value) { reference = value; }
+	}
+
+	private sealed partial class PointerValue : Arithmetic.EmptyValue
+	{
+		private Type DeclaredType;
+		private Arithmetic.IValue Inner;
+		private object PointerBox;
+
+		public override sbyte ToSByte() { return Inner.ToSByte(); }
+
+		/// <summary>
+		/// Pointers report an unsigned type code matching the process bitness, which Subtract uses
+		/// to choose between 32- and 64-bit arithmetic.
+		/// </summary>
+		public override TypeCode GetTypeCode() { return IntPtr.Size == 4 ? TypeCode.UInt32 : TypeCode.UInt64; }
+		public override object GetObject() { return PointerBox; }
+		/// <summary>
+		/// True whenever a boxed pointer is held, even one boxing address zero; only a null box is
+		/// false.
+		/// </summary>
+		public override bool ToBoolean() { return PointerBox != null; }
+		public override double ToDouble() { return Inner.ToDouble(); }
+		public override int ToInt322() { return Inner.ToInt322(); }
+
+		/// <summary>
+		/// Null converts to address zero. The result is a plain integer holder sized to the
+		/// process: Int32Value when IntPtr.Size is 4, Int64Value otherwise.
+		/// </summary>
+		private static unsafe Arithmetic.IValue FromPointer(object boxedPointer)
+		{
+			IntPtr address;
+			{
+				void* rawPointer;
+				{
+					void* unboxedPointer;
+					if (boxedPointer != null)
+						unboxedPointer = Pointer.Unbox(boxedPointer);
+					else
+						unboxedPointer = IntPtr.Zero.ToPointer();
+					rawPointer = unboxedPointer;
+				}
+				address = new IntPtr(rawPointer);
+			}
+			if (IntPtr.Size == 4)
+				return new Int32Value(address.ToInt32());
+			else
+				return new Int64Value(address.ToInt64());
+		}
+
+		/// <summary>
+		/// Pointer difference: one operand must be a PointerValue; if left is not one, right is
+		/// cast and throws InvalidCastException when neither is. The result keeps that pointer's
+		/// declared type and is reboxed as a pointer, not returned as an integer.
+		/// </summary>
+		public static unsafe Arithmetic.IValue Subtract(Arithmetic.IValue left, Arithmetic.IValue right, bool checkOverflow, bool unsigned)
+		{
+			PointerValue pointer;
+			pointer = left as PointerValue ?? (PointerValue) right;
+			var typeCode = pointer.GetTypeCode();
+			IntPtr address;
+			// GetTypeCode reports UInt32 only in a 32-bit process, so this branch subtracts in 32
+			// bits and the else branches in 64 bits.
+			if (typeCode == TypeCode.UInt32)
+			{
+				if (unsigned)
+				{
+					var leftNumber = left.ToUInt32();
+					var rightNumber = right.ToUInt32();
+					// With checkOverflow, an unsigned borrow throws OverflowException; otherwise
+					// it wraps, e.g. 1 - 2 gives 0xFFFFFFFF, which the cast to int turns into -1
+					// for the IntPtr.
+					address = new IntPtr(unchecked((int) (checkOverflow ? checked(leftNumber - rightNumber) : unchecked(leftNumber - rightNumber))));
+				}
+				else
+				{
+					var leftNumber = left.ToInt322();
+					var rightNumber = right.ToInt322();
+					address = new IntPtr(checkOverflow ? checked(leftNumber - rightNumber) : unchecked(leftNumber - rightNumber));
+				}
+				return new PointerValue(Pointer.Box(address.ToPointer(), pointer.GetValueType()), pointer.GetValueType());
+			}
+			else if (unsigned)
+			{
+				var leftNumber = left.ToUInt64();
+				var rightNumber = right.ToUInt64();
+				// The unsigned 64-bit difference is reinterpreted as long because IntPtr has no
+				// ulong constructor; 0 - 1 becomes -1 rather than throwing, unless checkOverflow
+				// is set.
+				var difference = unchecked((long) (checkOverflow ? checked(leftNumber - rightNumber) : unchecked(leftNumber - rightNumber)));
+				address = new IntPtr(difference);
+			}
+			else
+			{
+				var leftNumber = left.ToInt642();
+				var rightNumber = right.ToInt642();
+				var difference = checkOverflow ? checked(leftNumber - rightNumber) : unchecked(leftNumber - rightNumber);
+				address = new IntPtr(difference);
+			}
+			return new PointerValue(Pointer.Box(address.ToPointer(), pointer.GetValueType()), pointer.GetValueType());
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System.ComponentModel.Design;
+using System.Diagnostics.CodeAnalysis;
+using System.Security.Permissions;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+
+/// <summary>
+/// Design-time support for the track bar; the FullTrust demand limits it to fully trusted callers.
+/// </summary>
+[PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
+public class TrackBarDesigner : ControlDesigner
+{
+	private DesignerActionListCollection actionLists;
+}

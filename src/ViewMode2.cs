@@ -1,0 +1,8 @@
+/// <summary>
+/// Choice between two view modes; Primary is the default.
+/// </summary>
+internal enum ViewMode2
+{
+	Primary,
+	Secondary
+}
