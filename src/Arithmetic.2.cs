@@ -3,12 +3,45 @@ using System.Reflection;
 
 public partial class Arithmetic
 {
+    /// <summary>
+    /// Base of the storage locations: a field, an array element or raw memory.
+    /// </summary>
+    private abstract class Accessor : EmptyValue
+    {
+    }
+
     private sealed partial class FieldMember : Accessor
     {
+        private FieldInfo Field;
+        private IValue Owner;
+
         public FieldMember(FieldInfo reproducedField, IValue reproducedFieldOwner)
         {
             this.Field = reproducedField;
             this.Owner = reproducedFieldOwner;
+        }
+
+        public override object GetObject()
+        {
+            return this.Field.GetValue(this.Owner.GetObject());
+        }
+
+        /// <summary>
+        /// Goes through the owner, so an owner that holds a struct copy writes it back.
+        /// </summary>
+        public override void SetObject(object value)
+        {
+            this.Owner.SetField(this.Field, value);
+        }
+
+        public override Type GetValueType()
+        {
+            return this.Field.FieldType;
+        }
+
+        public override IValue CloneValue()
+        {
+            return new FieldMember(this.Field, this.Owner);
         }
     }
 
@@ -120,6 +153,12 @@ public partial class Arithmetic
     private sealed partial class MethodBaseAccessor : EmptyValue
     {
         private MethodBase method;
+
+        public MethodBaseAccessor(MethodBase method)
+        {
+            this.method = method;
+        }
+
         public override Type GetValueType()
         {
             return typeof(MethodBase);
@@ -162,6 +201,11 @@ public partial class Arithmetic
         /// </summary>
         private IValue inner;
         private IntPtr pointer;
+
+        public IntPtrAccessor(IntPtr pointer)
+        {
+            this.SetObject(pointer);
+        }
 
         public override long ToInt642()
         {
@@ -285,6 +329,11 @@ public partial class Arithmetic
     {
         private IValue inner;
         private UIntPtr pointerValue;
+
+        public NativeUIntValue(UIntPtr pointerValue)
+        {
+            this.SetObject(pointerValue);
+        }
 
         public override double ToDouble()
         {
@@ -411,6 +460,12 @@ public partial class Arithmetic
     {
         private IValue inner;
         private Enum enumValue;
+
+        public EnumAccessor(Enum enumValue)
+        {
+            this.SetObject(enumValue);
+        }
+
         public override Byte ToByte()
         {
             return this.inner.ToByte();
@@ -580,6 +635,27 @@ public partial class Arithmetic
     {
         private Type TargetType;
         private IntPtr Address;
+
+        public PointerAccessor(IntPtr address, Type targetType)
+        {
+            this.Address = address;
+            this.TargetType = targetType;
+        }
+
+        public override object GetObject()
+        {
+            return System.Runtime.InteropServices.Marshal.PtrToStructure(this.Address, this.TargetType);
+        }
+
+        public override Type GetValueType()
+        {
+            return this.TargetType;
+        }
+
+        public override IValue CloneValue()
+        {
+            return new PointerAccessor(this.Address, this.TargetType);
+        }
 
         public override ushort ToUInt16()
         {

@@ -5,6 +5,13 @@ public partial class Arithmetic
 {
 	private sealed partial class DoubleValue : Arithmetic.EmptyValue
 	{
+		private double doubleValue;
+
+		public DoubleValue(double value) { doubleValue = value; }
+		public override object GetObject() { return doubleValue; }
+		public override Type GetValueType() { return typeof(double); }
+		public override Arithmetic.IValue CloneValue() { return new DoubleValue(doubleValue); }
+
 		/// <summary>
 		/// In a 32-bit process the double is first truncated to 32 bits so the result fits the
 		/// native width; for example 4294967297.0 becomes 1 there but stays 4294967297 in a 64-bit
@@ -33,11 +40,18 @@ public partial class Arithmetic
 		public static Arithmetic.IValue Divide(Arithmetic.IValue left, Arithmetic.IValue right, bool unwrap) { return new DoubleValue((unwrap ? left.Unwrap() : left).ToDouble() / (unwrap ? right.Unwrap() : right).ToDouble()); }
 
 		public override uint ToUInt32() { return unchecked((uint) doubleValue); }
+		public override int ToInt322() { return unchecked((int) doubleValue); }
+		public override ushort ToUInt16() { return unchecked((ushort) doubleValue); }
+		public override short ToInt16() { return unchecked((short) doubleValue); }
+		public override byte ToByte() { return unchecked((byte) doubleValue); }
+		public override sbyte ToSByte() { return unchecked((sbyte) doubleValue); }
 	}
 
 	private sealed partial class StringValue : Arithmetic.EmptyValue
 	{
 		private string text;
+
+		public StringValue(string value) { text = value; }
 
 		public override TypeCode GetTypeCode() { return TypeCode.Object; }
 		/// <summary>
@@ -120,6 +134,8 @@ public partial class Arithmetic
 	private sealed partial class BoolValue : Arithmetic.IValue
 	{
 		private bool flag;
+
+		public BoolValue(bool value) { flag = value; }
 
 		public override void SetObject(object value) { flag = Convert.ToBoolean(value); }
 		public override object GetObject() { return flag; }
@@ -242,6 +258,8 @@ public partial class Arithmetic
 	{
 		private ulong uint64Number;
 
+		public UInt64Value(ulong value) { uint64Number = value; }
+
 		public override ulong ToUInt64() { return uint64Number; }
 		public override uint ToUInt32() { return unchecked((uint) uint64Number); }
 
@@ -267,6 +285,8 @@ public partial class Arithmetic
 	private sealed partial class ObjectValue : Arithmetic.EmptyValue
 	{
 		private object reference;
+
+		public ObjectValue(object value) { reference = value; }
 
 		/// <summary>
 		/// True for any non-null reference, including boxed zero or false.
@@ -303,6 +323,18 @@ public partial class Arithmetic
 		private Type DeclaredType;
 		private Arithmetic.IValue Inner;
 		private object PointerBox;
+
+		public PointerValue(object box, Type declaredType) { DeclaredType = declaredType; SetObject(box); }
+
+		/// <summary>
+		/// Keeps the box and reads its address into Inner, which the conversions forward to.
+		/// </summary>
+		public override void SetObject(object value) { PointerBox = value; Inner = FromPointer(value); }
+		public override Type GetValueType() { return DeclaredType; }
+		public override Arithmetic.IValue CloneValue() { return new PointerValue(PointerBox, DeclaredType); }
+		public override uint ToUInt32() { return Inner.ToUInt32(); }
+		public override long ToInt642() { return Inner.ToInt642(); }
+		public override ulong ToUInt64() { return Inner.ToUInt64(); }
 
 		public override sbyte ToSByte() { return Inner.ToSByte(); }
 
@@ -396,5 +428,152 @@ public partial class Arithmetic
 			}
 			return new PointerValue(Pointer.Box(address.ToPointer(), pointer.GetValueType()), pointer.GetValueType());
 		}
+	}
+
+	/// <summary>
+	/// Base of every value. A conversion that a value does not write itself comes through its
+	/// category, the holder that GetCategory returns.
+	/// </summary>
+	private abstract class IValue
+	{
+		public abstract object GetObject();
+		public abstract void SetObject(object value);
+		public abstract Arithmetic.IValue CloneValue();
+		public abstract Arithmetic.EmptyValue GetCategory();
+
+		public virtual bool ToBoolean() { return GetCategory().ToBoolean(); }
+		public virtual sbyte ToSByte() { return GetCategory().ToSByte(); }
+		public virtual byte ToByte() { return GetCategory().ToByte(); }
+		public virtual short ToInt16() { return GetCategory().ToInt16(); }
+		public virtual ushort ToUInt16() { return GetCategory().ToUInt16(); }
+		public virtual int ToInt322() { return GetCategory().ToInt322(); }
+		public virtual uint ToUInt32() { return GetCategory().ToUInt32(); }
+		public virtual long ToInt642() { return GetCategory().ToInt642(); }
+		public virtual ulong ToUInt64() { return GetCategory().ToUInt64(); }
+		public virtual float ToSingle() { return GetCategory().ToSingle(); }
+		public virtual double ToDouble() { return GetCategory().ToDouble(); }
+		public virtual nint ToIntPtr() { return GetCategory().ToIntPtr(); }
+		public virtual nuint ToUIntPtr() { return GetCategory().ToUIntPtr(); }
+		public virtual unsafe void* ToPointer() { return GetCategory().ToPointer(); }
+		public virtual object Instantiate(Type type, bool auto) { return GetCategory().Instantiate(type, auto); }
+
+		/// <summary>
+		/// Same as ToUIntPtr; the wrappers call and override this name.
+		/// </summary>
+		public virtual UIntPtr AsUIntPtr() { return ToUIntPtr(); }
+		public virtual Type GetValueType() { return GetObject().GetType(); }
+		public virtual TypeCode GetTypeCode() { return Type.GetTypeCode(GetValueType()); }
+		public virtual Arithmetic.IValue Unwrap() { return this; }
+
+		/// <summary>
+		/// Sets the field on the held object; a holder of a struct copy overrides this to write it back.
+		/// </summary>
+		public virtual void SetField(FieldInfo field, object value) { field.SetValue(GetObject(), value); }
+	}
+
+	/// <summary>
+	/// A value that is its own category. A conversion that a subclass does not write throws
+	/// InvalidCastException, as a string has no integer value.
+	/// </summary>
+	private abstract class EmptyValue : Arithmetic.IValue
+	{
+		public override Arithmetic.EmptyValue GetCategory() { return this; }
+
+		public override bool ToBoolean() { throw new InvalidCastException(); }
+		public override sbyte ToSByte() { throw new InvalidCastException(); }
+		public override byte ToByte() { throw new InvalidCastException(); }
+		public override short ToInt16() { throw new InvalidCastException(); }
+		public override ushort ToUInt16() { throw new InvalidCastException(); }
+		public override int ToInt322() { throw new InvalidCastException(); }
+		public override uint ToUInt32() { throw new InvalidCastException(); }
+		public override long ToInt642() { throw new InvalidCastException(); }
+		public override ulong ToUInt64() { throw new InvalidCastException(); }
+		public override float ToSingle() { throw new InvalidCastException(); }
+		public override double ToDouble() { throw new InvalidCastException(); }
+		public override nint ToIntPtr() { throw new InvalidCastException(); }
+		public override nuint ToUIntPtr() { throw new InvalidCastException(); }
+		public override unsafe void* ToPointer() { throw new InvalidCastException(); }
+
+		/// <summary>
+		/// Gives the held value as an object of the asked type; a type that is not a number, bool,
+		/// char or enum gets the held object itself.
+		/// </summary>
+		public override object Instantiate(Type type, bool auto)
+		{
+			if (type.IsEnum)
+				return Enum.ToObject(type, ToInt642());
+			switch (Type.GetTypeCode(type))
+			{
+				case TypeCode.Boolean: return ToBoolean();
+				case TypeCode.Char: return (char) ToUInt16();
+				case TypeCode.SByte: return ToSByte();
+				case TypeCode.Byte: return ToByte();
+				case TypeCode.Int16: return ToInt16();
+				case TypeCode.UInt16: return ToUInt16();
+				case TypeCode.Int32: return ToInt322();
+				case TypeCode.UInt32: return ToUInt32();
+				case TypeCode.Int64: return ToInt642();
+				case TypeCode.UInt64: return ToUInt64();
+				case TypeCode.Single: return ToSingle();
+				case TypeCode.Double: return ToDouble();
+				default: return GetObject();
+			}
+		}
+	}
+
+	/// <summary>
+	/// The 32-bit category of the small integers; every conversion is an unchecked cast.
+	/// </summary>
+	private sealed class Int32Value : Arithmetic.EmptyValue
+	{
+		private int int32Number;
+
+		public Int32Value(int value) { int32Number = value; }
+		public override object GetObject() { return int32Number; }
+		public override void SetObject(object value) { int32Number = Convert.ToInt32(value); }
+		public override Arithmetic.IValue CloneValue() { return new Int32Value(int32Number); }
+		public override Type GetValueType() { return typeof(int); }
+		public override bool ToBoolean() { return int32Number != 0; }
+		public override sbyte ToSByte() { return unchecked((sbyte) int32Number); }
+		public override byte ToByte() { return unchecked((byte) int32Number); }
+		public override short ToInt16() { return unchecked((short) int32Number); }
+		public override ushort ToUInt16() { return unchecked((ushort) int32Number); }
+		public override int ToInt322() { return int32Number; }
+		public override uint ToUInt32() { return unchecked((uint) int32Number); }
+		public override long ToInt642() { return int32Number; }
+		public override ulong ToUInt64() { return unchecked((ulong) int32Number); }
+		public override float ToSingle() { return int32Number; }
+		public override double ToDouble() { return int32Number; }
+		public override nint ToIntPtr() { return int32Number; }
+		public override nuint ToUIntPtr() { return unchecked((nuint) int32Number); }
+		public override unsafe void* ToPointer() { return unchecked((void*) int32Number); }
+	}
+
+	/// <summary>
+	/// The 64-bit category; every conversion is an unchecked cast.
+	/// </summary>
+	private sealed class Int64Value : Arithmetic.EmptyValue
+	{
+		private long int64Number;
+
+		public Int64Value(long value) { int64Number = value; }
+		public override object GetObject() { return int64Number; }
+		public override void SetObject(object value) { int64Number = Convert.ToInt64(value); }
+		public override Arithmetic.IValue CloneValue() { return new Int64Value(int64Number); }
+		public override Type GetValueType() { return typeof(long); }
+		public override bool ToBoolean() { return int64Number != 0; }
+		public override sbyte ToSByte() { return unchecked((sbyte) int64Number); }
+		public override byte ToByte() { return unchecked((byte) int64Number); }
+		public override short ToInt16() { return unchecked((short) int64Number); }
+		public override ushort ToUInt16() { return unchecked((ushort) int64Number); }
+		public override int ToInt322() { return unchecked((int) int64Number); }
+		public override uint ToUInt32() { return unchecked((uint) int64Number); }
+		public override long ToInt642() { return int64Number; }
+		public override ulong ToUInt64() { return unchecked((ulong) int64Number); }
+		public override float ToSingle() { return int64Number; }
+		public override double ToDouble() { return int64Number; }
+		public override nint ToIntPtr() { return unchecked((nint) int64Number); }
+		public override nuint ToUIntPtr() { return unchecked((nuint) int64Number); }
+		public override unsafe void* ToPointer() { return unchecked((void*) int64Number); }
 	}
 }

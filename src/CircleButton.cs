@@ -123,6 +123,36 @@ public class CircleButton : Control, IThemedControl, IButtonVisuals, IButtonCont
 	private CircleButton.GradientButtonState gradientState;
 
 	/// <summary>
+	/// Result the owning form is given when the button is clicked.
+	/// </summary>
+	public DialogResult DialogResult
+	{
+		get { return dialogResult; }
+		set { dialogResult = value; }
+	}
+
+	public void NotifyDefault(bool value)
+	{
+		isDefault = value;
+	}
+
+	public void PerformClick()
+	{
+		OnClick(EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// Gives the owning form the button's dialog result, so a dialog closes through the button.
+	/// </summary>
+	protected override void OnClick(EventArgs e)
+	{
+		Form form = FindForm();
+		if (form != null)
+			form.DialogResult = dialogResult;
+		base.OnClick(e);
+	}
+
+	/// <summary>
 	/// State type used for the gradient look; it keeps its own owner reference.
 	/// </summary>
 	private class GradientButtonState : ButtonState

@@ -8,4 +8,9 @@ using System.Windows.Forms;
 public class DisposableHolder : IDisposable
 {
 	private IScrollHost scrollHost;
+
+	public void Dispose()
+	{
+		(scrollHost as IDisposable)?.Dispose();
+	}
 }

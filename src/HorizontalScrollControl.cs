@@ -9,7 +9,7 @@ using System.Windows.Forms.Design;
 /// Horizontal scroll bar built on a user control, with its own designer and a default Scroll event.
 /// </summary>
 [ToolboxItem(true)]
-[Designer(typeof(HScrollBarDesigner))]
+[Designer(typeof(ScrollDesigner))]
 [ToolboxBitmap(typeof(HScrollBar))]
 [DefaultEvent("Scroll")]
 [Description("A HScrollBar control.")]

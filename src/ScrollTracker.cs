@@ -29,4 +29,11 @@ internal class ScrollTracker : IDisposable, IScrollHost
 	/// Set once disposal has run, so a repeated Dispose call can be told apart.
 	/// </summary>
 	private bool disposed;
+
+	public void Dispose()
+	{
+		if (disposed)
+			return;
+		disposed = true;
+	}
 }

@@ -14,4 +14,11 @@ internal class SessionHolder : IDisposable
 	public Account Account;
 
 	private Form ownerForm;
+
+	public void Dispose()
+	{
+		if (disposed)
+			return;
+		disposed = true;
+	}
 }

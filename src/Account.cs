@@ -1,0 +1,6 @@
+/// <summary>
+/// Account a session belongs to.
+/// </summary>
+internal class Account
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Button of a dialog.
+/// </summary>
+internal class ActionButton
+{
+}

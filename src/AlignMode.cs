@@ -1,0 +1,6 @@
+/// <summary>
+/// Ways to align the colour stops.
+/// </summary>
+internal enum AlignMode
+{
+}

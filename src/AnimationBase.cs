@@ -1,0 +1,6 @@
+/// <summary>
+/// Base class for animations.
+/// </summary>
+internal abstract class AnimationBase
+{
+}

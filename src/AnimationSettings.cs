@@ -1,0 +1,6 @@
+/// <summary>
+/// Settings for a control's animation.
+/// </summary>
+internal class AnimationSettings
+{
+}

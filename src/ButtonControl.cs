@@ -1,0 +1,6 @@
+/// <summary>
+/// Button of a notification panel.
+/// </summary>
+internal class ButtonControl
+{
+}

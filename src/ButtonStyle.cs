@@ -1,0 +1,6 @@
+/// <summary>
+/// Styles of a notification's buttons.
+/// </summary>
+internal enum ButtonStyle
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// States a control box can be in.
+/// </summary>
+internal enum ControlBoxState
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Details shown by a notification.
+/// </summary>
+internal class ControlModel
+{
+}

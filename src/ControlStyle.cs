@@ -1,0 +1,6 @@
+/// <summary>
+/// Style settings shared by the themed controls.
+/// </summary>
+internal class ControlStyle
+{
+}

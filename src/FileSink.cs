@@ -1,0 +1,6 @@
+/// <summary>
+/// File that changes are written to.
+/// </summary>
+internal class FileSink
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Control hosted inside another control.
+/// </summary>
+public class HostControl
+{
+}

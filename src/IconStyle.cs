@@ -1,0 +1,6 @@
+/// <summary>
+/// Styles of a notification icon.
+/// </summary>
+internal enum IconStyle
+{
+}

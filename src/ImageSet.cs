@@ -1,0 +1,6 @@
+/// <summary>
+/// Images used for one state of a control.
+/// </summary>
+public class ImageSet
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Modes a menu can be drawn in.
+/// </summary>
+internal enum MenuMode
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Panel of options.
+/// </summary>
+internal class OptionPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Builds the pages shown by a transition.
+/// </summary>
+internal class PageBuilder
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Moves between the pages of a transition.
+/// </summary>
+internal class PageController
+{
+}

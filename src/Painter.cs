@@ -1,0 +1,6 @@
+/// <summary>
+/// Draws a scroll bar.
+/// </summary>
+internal class Painter
+{
+}

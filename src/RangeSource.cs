@@ -1,0 +1,6 @@
+/// <summary>
+/// Source of a range of values.
+/// </summary>
+internal class RangeSource
+{
+}

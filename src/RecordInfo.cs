@@ -1,0 +1,6 @@
+/// <summary>
+/// Record that a message is about.
+/// </summary>
+internal class RecordInfo
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// How a scroll bar reacts to input.
+/// </summary>
+internal class ScrollBehavior
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Second element of a nested item.
+/// </summary>
+internal class SecondaryElement
+{
+}

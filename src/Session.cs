@@ -1,0 +1,6 @@
+/// <summary>
+/// Session tied to an owner form.
+/// </summary>
+internal class Session
+{
+}

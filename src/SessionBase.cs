@@ -1,0 +1,6 @@
+/// <summary>
+/// Base class for session items.
+/// </summary>
+internal abstract class SessionBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Severity of a message.
+/// </summary>
+internal enum Severity
+{
+}

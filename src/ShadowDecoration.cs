@@ -1,0 +1,6 @@
+/// <summary>
+/// Shadow drawn around a control.
+/// </summary>
+internal class ShadowDecoration
+{
+}

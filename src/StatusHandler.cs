@@ -1,0 +1,6 @@
+/// <summary>
+/// Handles the status of a transition.
+/// </summary>
+internal class StatusHandler
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Panel that shows a status.
+/// </summary>
+internal class StatusPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Gives the style of a message.
+/// </summary>
+internal class StyleProvider
+{
+}

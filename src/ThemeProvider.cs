@@ -1,0 +1,6 @@
+/// <summary>
+/// Gives the theme of a message.
+/// </summary>
+internal class ThemeProvider
+{
+}

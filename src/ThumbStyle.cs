@@ -1,0 +1,6 @@
+/// <summary>
+/// Styles of a thumb or focus mark.
+/// </summary>
+internal enum ThumbStyle
+{
+}

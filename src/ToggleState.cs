@@ -1,0 +1,6 @@
+/// <summary>
+/// States of a toggle.
+/// </summary>
+internal enum ToggleState
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Styles the tooltip can be drawn in.
+/// </summary>
+public enum TooltipStyle
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Offset along two axes.
+/// </summary>
+internal class Vector2D
+{
+}
