@@ -522,7 +522,9 @@ public partial class Arithmetic
 	}
 
 	/// <summary>
-	/// The 32-bit category of the small integers; every conversion is an unchecked cast.
+	/// The 32-bit category of the small integers; every conversion is an unchecked cast. The widenings
+	/// to ulong and UIntPtr zero-extend, so the 32-bit pattern is kept: a uint 0xFFFFFFFF held as -1
+	/// gives 0xFFFFFFFF again.
 	/// </summary>
 	private sealed class Int32Value : Arithmetic.EmptyValue
 	{
@@ -541,11 +543,11 @@ public partial class Arithmetic
 		public override int ToInt322() { return int32Number; }
 		public override uint ToUInt32() { return unchecked((uint) int32Number); }
 		public override long ToInt642() { return int32Number; }
-		public override ulong ToUInt64() { return unchecked((ulong) int32Number); }
+		public override ulong ToUInt64() { return unchecked((uint) int32Number); }
 		public override float ToSingle() { return int32Number; }
 		public override double ToDouble() { return int32Number; }
 		public override nint ToIntPtr() { return int32Number; }
-		public override nuint ToUIntPtr() { return unchecked((nuint) int32Number); }
+		public override nuint ToUIntPtr() { return unchecked((uint) int32Number); }
 		public override unsafe void* ToPointer() { return unchecked((void*) int32Number); }
 	}
 

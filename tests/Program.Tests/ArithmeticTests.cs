@@ -75,6 +75,7 @@ public unsafe class ArithmeticTests
 		Assert.Equal(-1.0, Call(value, "ToDouble"));
 		Assert.Equal(true, Call(value, "ToBoolean"));
 		Assert.Equal(typeof(uint), Call(New("UInt32Value", 1u), "GetValueType"));
+		Assert.Equal((ulong) uint.MaxValue, Call(New("UInt32Value", uint.MaxValue), "ToUInt64"));
 	}
 
 	[Fact]
@@ -193,7 +194,7 @@ public unsafe class ArithmeticTests
 		Assert.Equal(typeof(UIntBacked), Call(value, "GetValueType"));
 		Assert.Equal(long.MinValue, Call(New("EnumAccessor", ULongBacked.High), "ToInt642"));
 		Assert.Equal(-1L, ((IntPtr) Call(value, "ToIntPtr")).ToInt64());
-		Assert.Equal(IntPtr.Size == 4 ? uint.MaxValue : ulong.MaxValue, ((UIntPtr) Call(value, "AsUIntPtr")).ToUInt64());
+		Assert.Equal((ulong) uint.MaxValue, ((UIntPtr) Call(value, "AsUIntPtr")).ToUInt64());
 		Assert.Throws<ArgumentException>(() => Call(value, "SetObject", (object) null));
 	}
 
