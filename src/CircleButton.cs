@@ -136,9 +136,14 @@ public class CircleButton : Control, IThemedControl, IButtonVisuals, IButtonCont
 		isDefault = value;
 	}
 
+	/// <summary>
+	/// Clicks the button, as Enter on a form does for its accept button; a disabled or hidden button
+	/// does nothing.
+	/// </summary>
 	public void PerformClick()
 	{
-		OnClick(EventArgs.Empty);
+		if (CanSelect)
+			OnClick(EventArgs.Empty);
 	}
 
 	/// <summary>

@@ -43,9 +43,10 @@ public class ControlTests
 	}
 
 	[Fact]
-	public void CircleButtonWithNoResultLeavesTheDialogOpen()
+	public void CircleButtonWithNoResultOrDisabledLeavesTheDialogOpen()
 	{
 		Assert.Equal(DialogResult.Abort, ShowAndClick(new CircleButton(), f => ((CircleButton) f.AcceptButton).PerformClick()));
+		Assert.Equal(DialogResult.Abort, ShowAndClick(new CircleButton { DialogResult = DialogResult.OK, Enabled = false }, f => f.PressEnter()));
 	}
 
 	[Fact]
