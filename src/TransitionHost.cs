@@ -46,7 +46,7 @@ internal class TransitionHost
 		/// passed.
 		/// </summary>
 		[DllImport("dwmapi.dll", CharSet = CharSet.Unicode, EntryPoint = "DwmSetWindowAttribute", SetLastError = true)]
-		private static extern long DwmSetWindowAttribute(IntPtr hwnd, TransitionHost.DwmForm.DwmAttribute dwAttribute, ref TransitionHost.DwmForm.CornerPreference pvAttribute, uint cbAttribute);
+		private static extern int DwmSetWindowAttribute(IntPtr hwnd, TransitionHost.DwmForm.DwmAttribute dwAttribute, ref TransitionHost.DwmForm.CornerPreference pvAttribute, uint cbAttribute);
 
 		private IContainer components;
 
