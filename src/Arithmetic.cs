@@ -496,12 +496,16 @@ public partial class Arithmetic
 
 		/// <summary>
 		/// Gives the held value as an object of the asked type; a type that is not a number, bool,
-		/// char or enum gets the held object itself.
+		/// char, enum or native integer gets the held object itself.
 		/// </summary>
 		public override object Instantiate(Type type, bool auto)
 		{
 			if (type.IsEnum)
 				return Enum.ToObject(type, ToInt642());
+			if (type == typeof(IntPtr))
+				return ToIntPtr();
+			if (type == typeof(UIntPtr))
+				return AsUIntPtr();
 			switch (Type.GetTypeCode(type))
 			{
 				case TypeCode.Boolean: return ToBoolean();

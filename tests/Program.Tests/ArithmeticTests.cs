@@ -202,6 +202,8 @@ public unsafe class ArithmeticTests
 	public void WrappersInstantiateTheAskedType()
 	{
 		Assert.Equal('A', Call(New("IntPtrAccessor", new IntPtr(65)), "Instantiate", typeof(char), false));
+		Assert.Equal(new IntPtr(65), Call(New("IntPtrAccessor", new IntPtr(65)), "Instantiate", typeof(IntPtr), false));
+		Assert.Equal(new UIntPtr(5), Call(New("NativeUIntValue", new UIntPtr(5)), "Instantiate", typeof(UIntPtr), false));
 		Assert.Equal((short) -1, Call(New("EnumAccessor", UIntBacked.Max), "Instantiate", typeof(short), false));
 		Assert.Equal(DayOfWeek.Friday, Call(New("NativeUIntValue", new UIntPtr(5)), "Instantiate", typeof(DayOfWeek), false));
 		Assert.Equal(5.0f, Call(New("NativeUIntValue", new UIntPtr(5)), "Instantiate", typeof(float), false));
