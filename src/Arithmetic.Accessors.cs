@@ -207,9 +207,9 @@ public partial class Arithmetic
             this.SetObject(pointer);
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
-            return this.inner.ToInt642();
+            return this.inner.ToInt64();
         }
 
         public override unsafe void* ToPointer()
@@ -227,9 +227,9 @@ public partial class Arithmetic
             return this.inner.ToByte();
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
-            return this.inner.ToInt322();
+            return this.inner.ToInt32();
         }
 
         public override sbyte ToSByte()
@@ -361,9 +361,9 @@ public partial class Arithmetic
             return this.inner.Instantiate(is_t, auto);
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
-            return this.inner.ToInt322();
+            return this.inner.ToInt32();
         }
 
         public override ushort ToUInt16()
@@ -450,9 +450,9 @@ public partial class Arithmetic
             return this.inner.ToIntPtr();
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
-            return this.inner.ToInt642();
+            return this.inner.ToInt64();
         }
     }
 
@@ -528,9 +528,9 @@ public partial class Arithmetic
         {
             if (IntPtr.Size != 4)
             {
-                return new IntPtr(this.ToInt642());
+                return new IntPtr(this.ToInt64());
             }
-            int val = this.ToInt322();
+            int val = this.ToInt32();
             return new IntPtr(val);
         }
 
@@ -575,9 +575,9 @@ public partial class Arithmetic
             return this.enumValue;
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
-            return this.inner.ToInt322();
+            return this.inner.ToInt32();
         }
 
         public override SByte ToSByte()
@@ -585,9 +585,9 @@ public partial class Arithmetic
             return this.inner.ToSByte();
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
-            return this.inner.ToInt642();
+            return this.inner.ToInt64();
         }
 
         public override IValue CloneValue()

@@ -22,7 +22,7 @@ public partial class Arithmetic
 		/// Same width rule as ToUIntPtr, using signed truncation to 32 bits in a 32-bit process.
 		/// </summary>
 		public override nint ToIntPtr() { return unchecked((IntPtr) (IntPtr.Size == 4 ? (long) (int) doubleValue : (long) doubleValue)); }
-		public override long ToInt642() { return unchecked((long) doubleValue); }
+		public override long ToInt64() { return unchecked((long) doubleValue); }
 		public override ulong ToUInt64() { return unchecked((ulong) doubleValue); }
 		public override float ToSingle() { return unchecked((float) doubleValue); }
 		public override double ToDouble() { return unchecked((double) doubleValue); }
@@ -40,7 +40,7 @@ public partial class Arithmetic
 		public static Arithmetic.IValue Divide(Arithmetic.IValue left, Arithmetic.IValue right, bool unwrap) { return new DoubleValue((unwrap ? left.Unwrap() : left).ToDouble() / (unwrap ? right.Unwrap() : right).ToDouble()); }
 
 		public override uint ToUInt32() { return unchecked((uint) doubleValue); }
-		public override int ToInt322() { return unchecked((int) doubleValue); }
+		public override int ToInt32() { return unchecked((int) doubleValue); }
 		public override ushort ToUInt16() { return unchecked((ushort) doubleValue); }
 		public override short ToInt16() { return unchecked((short) doubleValue); }
 		public override byte ToByte() { return unchecked((byte) doubleValue); }
@@ -76,7 +76,7 @@ public partial class Arithmetic
 	{
 		private short int16Number;
 
-		public override int ToInt322() { return int16Number; }
+		public override int ToInt32() { return int16Number; }
 		public override ushort ToUInt16() { return unchecked((ushort) int16Number); }
 		public override sbyte ToSByte() { return unchecked((sbyte) int16Number); }
 		public override Arithmetic.IValue CloneValue() { return new Int16Value(int16Number); }
@@ -99,7 +99,7 @@ public partial class Arithmetic
 		/// </summary>
 		public override Arithmetic.EmptyValue GetCategory()
 		{
-			var number = ToInt322();
+			var number = ToInt32();
 			return new Int32Value(number);
 		}
 
@@ -111,7 +111,7 @@ public partial class Arithmetic
 		private ushort uint16Number;
 
 		public override uint ToUInt32() { return (uint) uint16Number; }
-		public override int ToInt322() { return unchecked((int) uint16Number); }
+		public override int ToInt32() { return unchecked((int) uint16Number); }
 		public override object GetObject() { return uint16Number; }
 		public override ushort ToUInt16() { return unchecked((ushort) uint16Number); }
 		public override sbyte ToSByte() { return unchecked((sbyte) (ushort) uint16Number); }
@@ -125,7 +125,7 @@ public partial class Arithmetic
 		/// <summary>
 		/// ushort zero-extends, so 65535 becomes 65535, not -1.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 		public override short ToInt16() { return unchecked((short) (ushort) uint16Number); }
 
 		public UInt16Value(ushort value) { uint16Number = value; }
@@ -144,11 +144,11 @@ public partial class Arithmetic
 		/// <summary>
 		/// false maps to 0 and true to 1, so the flag can join integer arithmetic.
 		/// </summary>
-		public override int ToInt322() { return !flag ? 0 : 1; }
+		public override int ToInt32() { return !flag ? 0 : 1; }
 
 		public override Arithmetic.EmptyValue GetCategory()
 		{
-			var number = ToInt322();
+			var number = ToInt32();
 			return new Int32Value(number);
 		}
 	}
@@ -162,7 +162,7 @@ public partial class Arithmetic
 		/// <summary>
 		/// A char widens by its code unit value, with no sign extension.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 		public override sbyte ToSByte() { return unchecked((sbyte) character); }
 		public override ushort ToUInt16() { return character; }
 		public override object GetObject() { return character; }
@@ -170,7 +170,7 @@ public partial class Arithmetic
 
 		public override Type GetValueType() { return typeof(char); }
 
-		public override int ToInt322() { return character; }
+		public override int ToInt32() { return character; }
 		public override void SetObject(object value) { character = Convert.ToChar(value); }
 		public override uint ToUInt32() { return character; }
 
@@ -186,7 +186,7 @@ public partial class Arithmetic
 
 		public override void SetObject(object value) { byteNumber = Convert.ToByte(value); }
 
-		public override int ToInt322() { return byteNumber; }
+		public override int ToInt32() { return byteNumber; }
 		public override byte ToByte() { return unchecked((byte) byteNumber); }
 		public override Arithmetic.IValue CloneValue() { return new ByteValue(byteNumber); }
 		public override uint ToUInt32() { return unchecked((uint) byteNumber); }
@@ -195,7 +195,7 @@ public partial class Arithmetic
 		/// <summary>
 		/// byte zero-extends, so 255 stays 255.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 
 		public override short ToInt16() { return unchecked((short) byteNumber); }
 
@@ -206,7 +206,7 @@ public partial class Arithmetic
 	{
 		private sbyte sbyteNumber;
 
-		public override int ToInt322() { return sbyteNumber; }
+		public override int ToInt32() { return sbyteNumber; }
 		public override ushort ToUInt16() { return unchecked((ushort) sbyteNumber); }
 		public override object GetObject() { return sbyteNumber; }
 		public override sbyte ToSByte() { return sbyteNumber; }
@@ -214,7 +214,7 @@ public partial class Arithmetic
 		/// <summary>
 		/// sbyte sign-extends, so -1 stays -1 and not 255.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt322()); }
+		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 		public override Arithmetic.IValue CloneValue() { return new SByteValue(sbyteNumber); }
 		public override byte ToByte() { return unchecked((byte) (sbyte) sbyteNumber); }
 
@@ -229,7 +229,7 @@ public partial class Arithmetic
 	{
 		private uint uint32Number;
 
-		public override int ToInt322() { return unchecked((int) uint32Number); }
+		public override int ToInt32() { return unchecked((int) uint32Number); }
 		public override object GetObject() { return uint32Number; }
 		public override short ToInt16() { return unchecked((short) uint32Number); }
 		public override uint ToUInt32() { return uint32Number; }
@@ -245,7 +245,7 @@ public partial class Arithmetic
 		/// </summary>
 		public override Arithmetic.EmptyValue GetCategory()
 		{
-			var number = ToInt322();
+			var number = ToInt32();
 			return new Int32Value(number);
 		}
 
@@ -269,11 +269,11 @@ public partial class Arithmetic
 		/// Unsigned 64-bit values share the signed 64-bit category; values at or above 2^63 wrap
 		/// negative.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int64Value(ToInt642()); }
+		public override Arithmetic.EmptyValue GetCategory() { return new Int64Value(ToInt64()); }
 
-		public override long ToInt642() { return unchecked((long) uint64Number); }
+		public override long ToInt64() { return unchecked((long) uint64Number); }
 		public override sbyte ToSByte() { return unchecked((sbyte) uint64Number); }
-		public override int ToInt322() { return unchecked((int) uint64Number); }
+		public override int ToInt32() { return unchecked((int) uint64Number); }
 		public override Arithmetic.IValue CloneValue() { return new UInt64Value(uint64Number); }
 		public override short ToInt16() { return unchecked((short) uint64Number); }
 		public override byte ToByte() { return unchecked((byte) uint64Number); }
@@ -333,7 +333,7 @@ public partial class Arithmetic
 		public override Type GetValueType() { return DeclaredType; }
 		public override Arithmetic.IValue CloneValue() { return new PointerValue(PointerBox, DeclaredType); }
 		public override uint ToUInt32() { return Inner.ToUInt32(); }
-		public override long ToInt642() { return Inner.ToInt642(); }
+		public override long ToInt64() { return Inner.ToInt64(); }
 		public override ulong ToUInt64() { return Inner.ToUInt64(); }
 
 		public override sbyte ToSByte() { return Inner.ToSByte(); }
@@ -350,7 +350,7 @@ public partial class Arithmetic
 		/// </summary>
 		public override bool ToBoolean() { return PointerBox != null; }
 		public override double ToDouble() { return Inner.ToDouble(); }
-		public override int ToInt322() { return Inner.ToInt322(); }
+		public override int ToInt32() { return Inner.ToInt32(); }
 
 		/// <summary>
 		/// Null converts to address zero. The result is a plain integer holder sized to the
@@ -403,8 +403,8 @@ public partial class Arithmetic
 				}
 				else
 				{
-					var leftNumber = left.ToInt322();
-					var rightNumber = right.ToInt322();
+					var leftNumber = left.ToInt32();
+					var rightNumber = right.ToInt32();
 					address = new IntPtr(checkOverflow ? checked(leftNumber - rightNumber) : unchecked(leftNumber - rightNumber));
 				}
 				return new PointerValue(Pointer.Box(address.ToPointer(), pointer.GetValueType()), pointer.GetValueType());
@@ -421,8 +421,8 @@ public partial class Arithmetic
 			}
 			else
 			{
-				var leftNumber = left.ToInt642();
-				var rightNumber = right.ToInt642();
+				var leftNumber = left.ToInt64();
+				var rightNumber = right.ToInt64();
 				var difference = checkOverflow ? checked(leftNumber - rightNumber) : unchecked(leftNumber - rightNumber);
 				address = new IntPtr(difference);
 			}
@@ -446,9 +446,9 @@ public partial class Arithmetic
 		public virtual byte ToByte() { return GetCategory().ToByte(); }
 		public virtual short ToInt16() { return GetCategory().ToInt16(); }
 		public virtual ushort ToUInt16() { return GetCategory().ToUInt16(); }
-		public virtual int ToInt322() { return GetCategory().ToInt322(); }
+		public virtual int ToInt32() { return GetCategory().ToInt32(); }
 		public virtual uint ToUInt32() { return GetCategory().ToUInt32(); }
-		public virtual long ToInt642() { return GetCategory().ToInt642(); }
+		public virtual long ToInt64() { return GetCategory().ToInt64(); }
 		public virtual ulong ToUInt64() { return GetCategory().ToUInt64(); }
 		public virtual float ToSingle() { return GetCategory().ToSingle(); }
 		public virtual double ToDouble() { return GetCategory().ToDouble(); }
@@ -484,9 +484,9 @@ public partial class Arithmetic
 		public override byte ToByte() { throw new InvalidCastException(); }
 		public override short ToInt16() { throw new InvalidCastException(); }
 		public override ushort ToUInt16() { throw new InvalidCastException(); }
-		public override int ToInt322() { throw new InvalidCastException(); }
+		public override int ToInt32() { throw new InvalidCastException(); }
 		public override uint ToUInt32() { throw new InvalidCastException(); }
-		public override long ToInt642() { throw new InvalidCastException(); }
+		public override long ToInt64() { throw new InvalidCastException(); }
 		public override ulong ToUInt64() { throw new InvalidCastException(); }
 		public override float ToSingle() { throw new InvalidCastException(); }
 		public override double ToDouble() { throw new InvalidCastException(); }
@@ -501,7 +501,7 @@ public partial class Arithmetic
 		public override object Instantiate(Type type, bool auto)
 		{
 			if (type.IsEnum)
-				return Enum.ToObject(type, ToInt642());
+				return Enum.ToObject(type, ToInt64());
 			if (type == typeof(IntPtr))
 				return ToIntPtr();
 			if (type == typeof(UIntPtr))
@@ -514,9 +514,9 @@ public partial class Arithmetic
 				case TypeCode.Byte: return ToByte();
 				case TypeCode.Int16: return ToInt16();
 				case TypeCode.UInt16: return ToUInt16();
-				case TypeCode.Int32: return ToInt322();
+				case TypeCode.Int32: return ToInt32();
 				case TypeCode.UInt32: return ToUInt32();
-				case TypeCode.Int64: return ToInt642();
+				case TypeCode.Int64: return ToInt64();
 				case TypeCode.UInt64: return ToUInt64();
 				case TypeCode.Single: return ToSingle();
 				case TypeCode.Double: return ToDouble();
@@ -544,9 +544,9 @@ public partial class Arithmetic
 		public override byte ToByte() { return unchecked((byte) int32Number); }
 		public override short ToInt16() { return unchecked((short) int32Number); }
 		public override ushort ToUInt16() { return unchecked((ushort) int32Number); }
-		public override int ToInt322() { return int32Number; }
+		public override int ToInt32() { return int32Number; }
 		public override uint ToUInt32() { return unchecked((uint) int32Number); }
-		public override long ToInt642() { return int32Number; }
+		public override long ToInt64() { return int32Number; }
 		public override ulong ToUInt64() { return unchecked((uint) int32Number); }
 		public override float ToSingle() { return int32Number; }
 		public override double ToDouble() { return int32Number; }
@@ -572,9 +572,9 @@ public partial class Arithmetic
 		public override byte ToByte() { return unchecked((byte) int64Number); }
 		public override short ToInt16() { return unchecked((short) int64Number); }
 		public override ushort ToUInt16() { return unchecked((ushort) int64Number); }
-		public override int ToInt322() { return unchecked((int) int64Number); }
+		public override int ToInt32() { return unchecked((int) int64Number); }
 		public override uint ToUInt32() { return unchecked((uint) int64Number); }
-		public override long ToInt642() { return int64Number; }
+		public override long ToInt64() { return int64Number; }
 		public override ulong ToUInt64() { return unchecked((ulong) int64Number); }
 		public override float ToSingle() { return int64Number; }
 		public override double ToDouble() { return int64Number; }

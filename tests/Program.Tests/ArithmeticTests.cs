@@ -71,7 +71,7 @@ public unsafe class ArithmeticTests
 	public void ConversionsAHolderDoesNotWriteComeThroughItsCategory()
 	{
 		var value = New("Int16Value", (short) -1);
-		Assert.Equal(-1L, Call(value, "ToInt642"));
+		Assert.Equal(-1L, Call(value, "ToInt64"));
 		Assert.Equal(-1.0, Call(value, "ToDouble"));
 		Assert.Equal(true, Call(value, "ToBoolean"));
 		Assert.Equal(typeof(uint), Call(New("UInt32Value", 1u), "GetValueType"));
@@ -129,7 +129,7 @@ public unsafe class ArithmeticTests
 		Call(value, "SetObject", (object) null);
 		Assert.Null(Call(value, "GetObject"));
 		Assert.Equal(TypeCode.Object, Call(value, "GetTypeCode"));
-		Assert.Throws<InvalidCastException>(() => Call(New("StringValue", "1"), "ToInt322"));
+		Assert.Throws<InvalidCastException>(() => Call(New("StringValue", "1"), "ToInt32"));
 	}
 
 	[Fact]
@@ -161,7 +161,7 @@ public unsafe class ArithmeticTests
 		{
 			var difference = Call("PointerValue", "Subtract", left, right, checkOverflow, unsigned);
 			Assert.Equal(typeof(byte*), Call(difference, "GetValueType"));
-			return Call(difference, "ToInt642");
+			return Call(difference, "ToInt64");
 		}
 		Assert.Equal(70L, Subtract(Pointer(100), New("Int32Value", 30), false, false));
 		Assert.Equal(70L, Subtract(New("Int64Value", 100L), Pointer(30), true, true));
@@ -174,12 +174,12 @@ public unsafe class ArithmeticTests
 	public void NativeIntegersConvertThroughTheirSizedInteger()
 	{
 		var pointer = New("IntPtrAccessor", new IntPtr(-1));
-		Assert.Equal(-1L, Call(pointer, "ToInt642"));
+		Assert.Equal(-1L, Call(pointer, "ToInt64"));
 		Assert.Equal(true, Call(pointer, "ToBoolean"));
 		Assert.Equal(false, Call(New("IntPtrAccessor", IntPtr.Zero), "ToBoolean"));
 		Assert.Throws<InvalidCastException>(() => Call(pointer, "SetObject", 5));
 		var unsigned = New("NativeUIntValue", new UIntPtr(IntPtr.Size == 4 ? uint.MaxValue : ulong.MaxValue));
-		Assert.Equal(-1L, Call(unsigned, "ToInt642"));
+		Assert.Equal(-1L, Call(unsigned, "ToInt64"));
 		Assert.Equal(true, Call(unsigned, "ToBoolean"));
 		Assert.Equal(false, Call(New("NativeUIntValue", UIntPtr.Zero), "ToBoolean"));
 		Assert.Throws<InvalidCastException>(() => Call(unsigned, "SetObject", 5u));
@@ -189,10 +189,10 @@ public unsafe class ArithmeticTests
 	public void EnumMapsByItsUnderlyingType()
 	{
 		var value = New("EnumAccessor", UIntBacked.Max);
-		Assert.Equal(-1, Call(value, "ToInt322"));
+		Assert.Equal(-1, Call(value, "ToInt32"));
 		Assert.Equal(UIntBacked.Max, Call(value, "GetObject"));
 		Assert.Equal(typeof(UIntBacked), Call(value, "GetValueType"));
-		Assert.Equal(long.MinValue, Call(New("EnumAccessor", ULongBacked.High), "ToInt642"));
+		Assert.Equal(long.MinValue, Call(New("EnumAccessor", ULongBacked.High), "ToInt64"));
 		Assert.Equal(-1L, ((IntPtr) Call(value, "ToIntPtr")).ToInt64());
 		Assert.Equal((ulong) uint.MaxValue, ((UIntPtr) Call(value, "AsUIntPtr")).ToUInt64());
 		Assert.Throws<ArgumentException>(() => Call(value, "SetObject", (object) null));
