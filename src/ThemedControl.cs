@@ -42,7 +42,7 @@ internal class ThemedControl : Control
 
 	private int borderThickness;
 
-	private td.CornerStyle cornerStyle;
+	private ThemedControlTypes.CornerStyle cornerStyle;
 
 	private DashStyle borderStyle;
 

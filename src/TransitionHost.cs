@@ -22,7 +22,7 @@ internal class TransitionHost
 
 	private RecordInfo record;
 
-	private qj.ThemeSettings themeSettings = new qj.ThemeSettings(null);
+	private TransitionTypes.ThemeSettings themeSettings = new TransitionTypes.ThemeSettings(null);
 
 	private MiscTypes.TimerPanel timerPanel = new MiscTypes.TimerPanel();
 

@@ -1,7 +1,7 @@
 /// <summary>
 /// Types used by the transitions.
 /// </summary>
-internal static class qj
+internal static class TransitionTypes
 {
 	/// <summary>
 	/// Theme settings of a transition, made from a source that may be null.

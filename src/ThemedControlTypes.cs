@@ -1,7 +1,7 @@
 /// <summary>
 /// Types used by the themed controls.
 /// </summary>
-internal static class td
+internal static class ThemedControlTypes
 {
 	/// <summary>
 	/// Styles of a control's corners.

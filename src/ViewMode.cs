@@ -1,7 +1,7 @@
 /// <summary>
 /// Choice between two view modes; Primary is the default.
 /// </summary>
-internal enum ViewMode2
+internal enum ViewMode
 {
 	Primary,
 	Secondary
