@@ -63,7 +63,7 @@ internal class TransitionHost
 		/// </summary>
 		public enum DwmAttribute
 		{
-			DarkModeAttribute = 33
+			WindowCornerPreference = 33
 		}
 
 		/// <summary>
