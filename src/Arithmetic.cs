@@ -3,14 +3,14 @@ using System.Reflection;
 
 public partial class Arithmetic
 {
-	private sealed partial class DoubleValue : Arithmetic.EmptyValue
+	private sealed partial class DoubleValue : EmptyValue
 	{
 		private double doubleValue;
 
 		public DoubleValue(double value) { doubleValue = value; }
 		public override object GetObject() { return doubleValue; }
 		public override Type GetValueType() { return typeof(double); }
-		public override Arithmetic.IValue CloneValue() { return new DoubleValue(doubleValue); }
+		public override IValue CloneValue() { return new DoubleValue(doubleValue); }
 
 		/// <summary>
 		/// In a 32-bit process the double is first truncated to 32 bits so the result fits the
@@ -37,7 +37,7 @@ public partial class Arithmetic
 		/// When unwrap is set, both operands are unwrapped before conversion. Division by zero
 		/// follows IEEE rules and yields infinity or NaN, not an exception.
 		/// </summary>
-		public static Arithmetic.IValue Divide(Arithmetic.IValue left, Arithmetic.IValue right, bool unwrap) { return new DoubleValue((unwrap ? left.Unwrap() : left).ToDouble() / (unwrap ? right.Unwrap() : right).ToDouble()); }
+		public static IValue Divide(IValue left, IValue right, bool unwrap) { return new DoubleValue((unwrap ? left.Unwrap() : left).ToDouble() / (unwrap ? right.Unwrap() : right).ToDouble()); }
 
 		public override uint ToUInt32() { return unchecked((uint) doubleValue); }
 		public override int ToInt32() { return unchecked((int) doubleValue); }
@@ -47,7 +47,7 @@ public partial class Arithmetic
 		public override sbyte ToSByte() { return unchecked((sbyte) doubleValue); }
 	}
 
-	private sealed partial class StringValue : Arithmetic.EmptyValue
+	private sealed partial class StringValue : EmptyValue
 	{
 		private string text;
 
@@ -63,7 +63,7 @@ public partial class Arithmetic
 
 		public override string ToString() { return text; }
 		public override object GetObject() { return text; }
-		public override Arithmetic.IValue CloneValue() { return new StringValue(text); }
+		public override IValue CloneValue() { return new StringValue(text); }
 
 		/// <summary>
 		/// Null stays null instead of becoming an empty string; any other value goes through
@@ -72,14 +72,14 @@ public partial class Arithmetic
 		public override void SetObject(object value) { text = value == null ? null : Convert.ToString(value); }
 	}
 
-	private sealed class Int16Value : Arithmetic.IValue
+	private sealed class Int16Value : IValue
 	{
 		private short int16Number;
 
 		public override int ToInt32() { return int16Number; }
 		public override ushort ToUInt16() { return unchecked((ushort) int16Number); }
 		public override sbyte ToSByte() { return unchecked((sbyte) int16Number); }
-		public override Arithmetic.IValue CloneValue() { return new Int16Value(int16Number); }
+		public override IValue CloneValue() { return new Int16Value(int16Number); }
 		public override byte ToByte() { return unchecked((byte) int16Number); }
 
 		/// <summary>
@@ -97,7 +97,7 @@ public partial class Arithmetic
 		/// Small integer types widen to a 32-bit holder, in keeping with evaluation-stack
 		/// promotion; short sign-extends, so -1 stays -1.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory()
+		public override EmptyValue GetCategory()
 		{
 			var number = ToInt32();
 			return new Int32Value(number);
@@ -106,7 +106,7 @@ public partial class Arithmetic
 		public Int16Value(short value) { int16Number = value; }
 	}
 
-	private sealed class UInt16Value : Arithmetic.IValue
+	private sealed class UInt16Value : IValue
 	{
 		private ushort uint16Number;
 
@@ -120,18 +120,18 @@ public partial class Arithmetic
 
 		public override Type GetValueType() { return typeof(ushort); }
 		public override byte ToByte() { return unchecked((byte) uint16Number); }
-		public override Arithmetic.IValue CloneValue() { return new UInt16Value(uint16Number); }
+		public override IValue CloneValue() { return new UInt16Value(uint16Number); }
 
 		/// <summary>
 		/// ushort zero-extends, so 65535 becomes 65535, not -1.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
+		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 		public override short ToInt16() { return unchecked((short) (ushort) uint16Number); }
 
 		public UInt16Value(ushort value) { uint16Number = value; }
 	}
 
-	private sealed partial class BoolValue : Arithmetic.IValue
+	private sealed partial class BoolValue : IValue
 	{
 		private bool flag;
 
@@ -139,21 +139,21 @@ public partial class Arithmetic
 
 		public override void SetObject(object value) { flag = Convert.ToBoolean(value); }
 		public override object GetObject() { return flag; }
-		public override Arithmetic.IValue CloneValue() { return new BoolValue(flag); }
+		public override IValue CloneValue() { return new BoolValue(flag); }
 
 		/// <summary>
 		/// false maps to 0 and true to 1, so the flag can join integer arithmetic.
 		/// </summary>
 		public override int ToInt32() { return !flag ? 0 : 1; }
 
-		public override Arithmetic.EmptyValue GetCategory()
+		public override EmptyValue GetCategory()
 		{
 			var number = ToInt32();
 			return new Int32Value(number);
 		}
 	}
 
-	private sealed class CharValue : Arithmetic.IValue
+	private sealed class CharValue : IValue
 	{
 		private char character;
 
@@ -162,11 +162,11 @@ public partial class Arithmetic
 		/// <summary>
 		/// A char widens by its code unit value, with no sign extension.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
+		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 		public override sbyte ToSByte() { return unchecked((sbyte) character); }
 		public override ushort ToUInt16() { return character; }
 		public override object GetObject() { return character; }
-		public override Arithmetic.IValue CloneValue() { return new CharValue(character); }
+		public override IValue CloneValue() { return new CharValue(character); }
 
 		public override Type GetValueType() { return typeof(char); }
 
@@ -177,7 +177,7 @@ public partial class Arithmetic
 		public CharValue(char value) { character = value; }
 	}
 
-	private sealed class ByteValue : Arithmetic.IValue
+	private sealed class ByteValue : IValue
 	{
 		private byte byteNumber;
 
@@ -188,21 +188,21 @@ public partial class Arithmetic
 
 		public override int ToInt32() { return byteNumber; }
 		public override byte ToByte() { return unchecked((byte) byteNumber); }
-		public override Arithmetic.IValue CloneValue() { return new ByteValue(byteNumber); }
+		public override IValue CloneValue() { return new ByteValue(byteNumber); }
 		public override uint ToUInt32() { return unchecked((uint) byteNumber); }
 		public override Type GetValueType() { return typeof(byte); }
 		public override ushort ToUInt16() { return byteNumber; }
 		/// <summary>
 		/// byte zero-extends, so 255 stays 255.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
+		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 
 		public override short ToInt16() { return unchecked((short) byteNumber); }
 
 		public ByteValue(byte value) { byteNumber = value; }
 	}
 
-	private sealed class SByteValue : Arithmetic.IValue
+	private sealed class SByteValue : IValue
 	{
 		private sbyte sbyteNumber;
 
@@ -214,8 +214,8 @@ public partial class Arithmetic
 		/// <summary>
 		/// sbyte sign-extends, so -1 stays -1 and not 255.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
-		public override Arithmetic.IValue CloneValue() { return new SByteValue(sbyteNumber); }
+		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
+		public override IValue CloneValue() { return new SByteValue(sbyteNumber); }
 		public override byte ToByte() { return unchecked((byte) (sbyte) sbyteNumber); }
 
 		public override void SetObject(object value) { sbyteNumber = Convert.ToSByte(value); }
@@ -225,7 +225,7 @@ public partial class Arithmetic
 		public SByteValue(sbyte value) { sbyteNumber = value; }
 	}
 
-	private sealed class UInt32Value : Arithmetic.IValue
+	private sealed class UInt32Value : IValue
 	{
 		private uint uint32Number;
 
@@ -243,18 +243,18 @@ public partial class Arithmetic
 		/// Values at or above 2^31 wrap negative, e.g. 0xFFFFFFFF becomes -1; the bit pattern is
 		/// kept, not the magnitude.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory()
+		public override EmptyValue GetCategory()
 		{
 			var number = ToInt32();
 			return new Int32Value(number);
 		}
 
-		public override Arithmetic.IValue CloneValue() { return new UInt32Value(uint32Number); }
+		public override IValue CloneValue() { return new UInt32Value(uint32Number); }
 
 		public UInt32Value(uint value) { uint32Number = value; }
 	}
 
-	private sealed partial class UInt64Value : Arithmetic.IValue
+	private sealed partial class UInt64Value : IValue
 	{
 		private ulong uint64Number;
 
@@ -269,12 +269,12 @@ public partial class Arithmetic
 		/// Unsigned 64-bit values share the signed 64-bit category; values at or above 2^63 wrap
 		/// negative.
 		/// </summary>
-		public override Arithmetic.EmptyValue GetCategory() { return new Int64Value(ToInt64()); }
+		public override EmptyValue GetCategory() { return new Int64Value(ToInt64()); }
 
 		public override long ToInt64() { return unchecked((long) uint64Number); }
 		public override sbyte ToSByte() { return unchecked((sbyte) uint64Number); }
 		public override int ToInt32() { return unchecked((int) uint64Number); }
-		public override Arithmetic.IValue CloneValue() { return new UInt64Value(uint64Number); }
+		public override IValue CloneValue() { return new UInt64Value(uint64Number); }
 		public override short ToInt16() { return unchecked((short) uint64Number); }
 		public override byte ToByte() { return unchecked((byte) uint64Number); }
 		public override ushort ToUInt16() { return unchecked((ushort) uint64Number); }
@@ -282,7 +282,7 @@ public partial class Arithmetic
 		public override object GetObject() { return uint64Number; }
 	}
 
-	private sealed partial class ObjectValue : Arithmetic.EmptyValue
+	private sealed partial class ObjectValue : EmptyValue
 	{
 		private object reference;
 
@@ -292,11 +292,11 @@ public partial class Arithmetic
 		/// True for any non-null reference, including boxed zero or false.
 		/// </summary>
 		public override bool ToBoolean() { return reference != null; }
-		public override Arithmetic.IValue CloneValue() { return new ObjectValue(reference); }
+		public override IValue CloneValue() { return new ObjectValue(reference); }
 		public override Type GetValueType() { return typeof(object); }
 		public override object GetObject() { return reference; }
 
-		public static Arithmetic.IValue Compare(Arithmetic.IValue left, Arithmetic.IValue right)
+		public static IValue Compare(IValue left, IValue right)
 		{
 			object rightObject;
 			int result;
@@ -318,10 +318,10 @@ public partial class Arithmetic
 		public override void SetObject(object value) { reference = value; }
 	}
 
-	private sealed partial class PointerValue : Arithmetic.EmptyValue
+	private sealed partial class PointerValue : EmptyValue
 	{
 		private Type DeclaredType;
-		private Arithmetic.IValue Inner;
+		private IValue Inner;
 		private object PointerBox;
 
 		public PointerValue(object box, Type declaredType) { DeclaredType = declaredType; SetObject(box); }
@@ -331,7 +331,7 @@ public partial class Arithmetic
 		/// </summary>
 		public override void SetObject(object value) { PointerBox = value; Inner = FromPointer(value); }
 		public override Type GetValueType() { return DeclaredType; }
-		public override Arithmetic.IValue CloneValue() { return new PointerValue(PointerBox, DeclaredType); }
+		public override IValue CloneValue() { return new PointerValue(PointerBox, DeclaredType); }
 		public override uint ToUInt32() { return Inner.ToUInt32(); }
 		public override long ToInt64() { return Inner.ToInt64(); }
 		public override ulong ToUInt64() { return Inner.ToUInt64(); }
@@ -356,7 +356,7 @@ public partial class Arithmetic
 		/// Null converts to address zero. The result is a plain integer holder sized to the
 		/// process: Int32Value when IntPtr.Size is 4, Int64Value otherwise.
 		/// </summary>
-		private static unsafe Arithmetic.IValue FromPointer(object boxedPointer)
+		private static unsafe IValue FromPointer(object boxedPointer)
 		{
 			IntPtr address;
 			{
@@ -382,7 +382,7 @@ public partial class Arithmetic
 		/// cast and throws InvalidCastException when neither is. The result keeps that pointer's
 		/// declared type and is reboxed as a pointer, not returned as an integer.
 		/// </summary>
-		public static unsafe Arithmetic.IValue Subtract(Arithmetic.IValue left, Arithmetic.IValue right, bool checkOverflow, bool unsigned)
+		public static unsafe IValue Subtract(IValue left, IValue right, bool checkOverflow, bool unsigned)
 		{
 			PointerValue pointer;
 			pointer = left as PointerValue ?? (PointerValue) right;
@@ -438,8 +438,8 @@ public partial class Arithmetic
 	{
 		public abstract object GetObject();
 		public abstract void SetObject(object value);
-		public abstract Arithmetic.IValue CloneValue();
-		public abstract Arithmetic.EmptyValue GetCategory();
+		public abstract IValue CloneValue();
+		public abstract EmptyValue GetCategory();
 
 		public virtual bool ToBoolean() { return GetCategory().ToBoolean(); }
 		public virtual sbyte ToSByte() { return GetCategory().ToSByte(); }
@@ -463,7 +463,7 @@ public partial class Arithmetic
 		public virtual UIntPtr AsUIntPtr() { return ToUIntPtr(); }
 		public virtual Type GetValueType() { return GetObject().GetType(); }
 		public virtual TypeCode GetTypeCode() { return Type.GetTypeCode(GetValueType()); }
-		public virtual Arithmetic.IValue Unwrap() { return this; }
+		public virtual IValue Unwrap() { return this; }
 
 		/// <summary>
 		/// Sets the field on the held object; a holder of a struct copy overrides this to write it back.
@@ -475,9 +475,9 @@ public partial class Arithmetic
 	/// A value that is its own category. A conversion that a subclass does not write throws
 	/// InvalidCastException, as a string has no integer value.
 	/// </summary>
-	private abstract class EmptyValue : Arithmetic.IValue
+	private abstract class EmptyValue : IValue
 	{
-		public override Arithmetic.EmptyValue GetCategory() { return this; }
+		public override EmptyValue GetCategory() { return this; }
 
 		public override bool ToBoolean() { throw new InvalidCastException(); }
 		public override sbyte ToSByte() { throw new InvalidCastException(); }
@@ -530,14 +530,14 @@ public partial class Arithmetic
 	/// to ulong and UIntPtr zero-extend, so the 32-bit pattern is kept: a uint 0xFFFFFFFF held as -1
 	/// gives 0xFFFFFFFF again.
 	/// </summary>
-	private sealed class Int32Value : Arithmetic.EmptyValue
+	private sealed class Int32Value : EmptyValue
 	{
 		private int int32Number;
 
 		public Int32Value(int value) { int32Number = value; }
 		public override object GetObject() { return int32Number; }
 		public override void SetObject(object value) { int32Number = Convert.ToInt32(value); }
-		public override Arithmetic.IValue CloneValue() { return new Int32Value(int32Number); }
+		public override IValue CloneValue() { return new Int32Value(int32Number); }
 		public override Type GetValueType() { return typeof(int); }
 		public override bool ToBoolean() { return int32Number != 0; }
 		public override sbyte ToSByte() { return unchecked((sbyte) int32Number); }
@@ -558,14 +558,14 @@ public partial class Arithmetic
 	/// <summary>
 	/// The 64-bit category; every conversion is an unchecked cast.
 	/// </summary>
-	private sealed class Int64Value : Arithmetic.EmptyValue
+	private sealed class Int64Value : EmptyValue
 	{
 		private long int64Number;
 
 		public Int64Value(long value) { int64Number = value; }
 		public override object GetObject() { return int64Number; }
 		public override void SetObject(object value) { int64Number = Convert.ToInt64(value); }
-		public override Arithmetic.IValue CloneValue() { return new Int64Value(int64Number); }
+		public override IValue CloneValue() { return new Int64Value(int64Number); }
 		public override Type GetValueType() { return typeof(long); }
 		public override bool ToBoolean() { return int64Number != 0; }
 		public override sbyte ToSByte() { return unchecked((sbyte) int64Number); }

@@ -120,7 +120,7 @@ public class CircleButton : Control, IThemedControl, IButtonVisuals, IButtonCont
 
 	private ButtonState disabledState;
 
-	private CircleButton.GradientButtonState gradientState;
+	private GradientButtonState gradientState;
 
 	/// <summary>
 	/// Result the owning form is given when the button is clicked.

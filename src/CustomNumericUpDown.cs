@@ -10,7 +10,7 @@ internal class CustomNumericUpDown : NumericUpDown
 	/// </summary>
 	public delegate void ValueChangedHandler(bool changed);
 
-	private CustomNumericUpDown.ValueChangedHandler valueChangedHandler;
+	private ValueChangedHandler valueChangedHandler;
 
 	/// <summary>
 	/// Guard flag set while the value is being updated.

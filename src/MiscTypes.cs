@@ -37,7 +37,7 @@ internal static class MiscTypes
 
 		private EventHandler tick;
 
-		private MiscTypes.TimerPanel.AnimationPhase phase;
+		private AnimationPhase phase;
 
 		/// <summary>
 		/// Idle is the default phase.
@@ -58,7 +58,7 @@ internal static class MiscTypes
 	{
 		private string text;
 
-		private MiscTypes.CultureLabel.TextAlignMode alignMode;
+		private TextAlignMode alignMode;
 
 		private int maxLength;
 

@@ -12,5 +12,5 @@ public static class NativeHelper
 	/// <summary>
 	/// Held in a static field so the delegate stays alive while native code may still call it.
 	/// </summary>
-	private static NativeHelper.CallbackHandler callback;
+	private static CallbackHandler callback;
 }

@@ -18,7 +18,7 @@ internal class TransitionHost
 
 	private int delay;
 
-	private TransitionHost.DwmForm form = new TransitionHost.DwmForm();
+	private DwmForm form = new DwmForm();
 
 	private RecordInfo record;
 
@@ -46,7 +46,7 @@ internal class TransitionHost
 		/// passed.
 		/// </summary>
 		[DllImport("dwmapi.dll", CharSet = CharSet.Unicode, EntryPoint = "DwmSetWindowAttribute", SetLastError = true)]
-		private static extern int DwmSetWindowAttribute(IntPtr hwnd, TransitionHost.DwmForm.DwmAttribute dwAttribute, ref TransitionHost.DwmForm.CornerPreference pvAttribute, uint cbAttribute);
+		private static extern int DwmSetWindowAttribute(IntPtr hwnd, DwmAttribute dwAttribute, ref CornerPreference pvAttribute, uint cbAttribute);
 
 		private IContainer components;
 
