@@ -25,7 +25,7 @@ public partial class Arithmetic
 		public override long ToInt64() { return unchecked((long) doubleValue); }
 		public override ulong ToUInt64() { return unchecked((ulong) doubleValue); }
 		public override float ToSingle() { return unchecked((float) doubleValue); }
-		public override double ToDouble() { return unchecked((double) doubleValue); }
+		public override double ToDouble() { return doubleValue; }
 
 		/// <summary>
 		/// Throws InvalidCastException unless the object is a boxed double exactly; a boxed float
@@ -89,7 +89,7 @@ public partial class Arithmetic
 		public override void SetObject(object value) { int16Number = Convert.ToInt16(value); }
 
 		public override uint ToUInt32() { return unchecked((uint) int16Number); }
-		public override short ToInt16() { return unchecked((short) int16Number); }
+		public override short ToInt16() { return int16Number; }
 		public override object GetObject() { return int16Number; }
 		public override Type GetValueType() { return typeof(short); }
 
@@ -97,11 +97,7 @@ public partial class Arithmetic
 		/// Small integer types widen to a 32-bit holder, in keeping with evaluation-stack
 		/// promotion; short sign-extends, so -1 stays -1.
 		/// </summary>
-		public override EmptyValue GetCategory()
-		{
-			var number = ToInt32();
-			return new Int32Value(number);
-		}
+		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 
 		public Int16Value(short value) { int16Number = value; }
 	}
@@ -110,11 +106,11 @@ public partial class Arithmetic
 	{
 		private ushort uint16Number;
 
-		public override uint ToUInt32() { return (uint) uint16Number; }
-		public override int ToInt32() { return unchecked((int) uint16Number); }
+		public override uint ToUInt32() { return uint16Number; }
+		public override int ToInt32() { return uint16Number; }
 		public override object GetObject() { return uint16Number; }
-		public override ushort ToUInt16() { return unchecked((ushort) uint16Number); }
-		public override sbyte ToSByte() { return unchecked((sbyte) (ushort) uint16Number); }
+		public override ushort ToUInt16() { return uint16Number; }
+		public override sbyte ToSByte() { return unchecked((sbyte) uint16Number); }
 
 		public override void SetObject(object value) { uint16Number = Convert.ToUInt16(value); }
 
@@ -126,7 +122,7 @@ public partial class Arithmetic
 		/// ushort zero-extends, so 65535 becomes 65535, not -1.
 		/// </summary>
 		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
-		public override short ToInt16() { return unchecked((short) (ushort) uint16Number); }
+		public override short ToInt16() { return unchecked((short) uint16Number); }
 
 		public UInt16Value(ushort value) { uint16Number = value; }
 	}
@@ -146,11 +142,7 @@ public partial class Arithmetic
 		/// </summary>
 		public override int ToInt32() { return !flag ? 0 : 1; }
 
-		public override EmptyValue GetCategory()
-		{
-			var number = ToInt32();
-			return new Int32Value(number);
-		}
+		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 	}
 
 	private sealed class CharValue : IValue
@@ -187,9 +179,9 @@ public partial class Arithmetic
 		public override void SetObject(object value) { byteNumber = Convert.ToByte(value); }
 
 		public override int ToInt32() { return byteNumber; }
-		public override byte ToByte() { return unchecked((byte) byteNumber); }
+		public override byte ToByte() { return byteNumber; }
 		public override IValue CloneValue() { return new ByteValue(byteNumber); }
-		public override uint ToUInt32() { return unchecked((uint) byteNumber); }
+		public override uint ToUInt32() { return byteNumber; }
 		public override Type GetValueType() { return typeof(byte); }
 		public override ushort ToUInt16() { return byteNumber; }
 		/// <summary>
@@ -197,7 +189,7 @@ public partial class Arithmetic
 		/// </summary>
 		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 
-		public override short ToInt16() { return unchecked((short) byteNumber); }
+		public override short ToInt16() { return byteNumber; }
 
 		public ByteValue(byte value) { byteNumber = value; }
 	}
@@ -216,7 +208,7 @@ public partial class Arithmetic
 		/// </summary>
 		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 		public override IValue CloneValue() { return new SByteValue(sbyteNumber); }
-		public override byte ToByte() { return unchecked((byte) (sbyte) sbyteNumber); }
+		public override byte ToByte() { return unchecked((byte) sbyteNumber); }
 
 		public override void SetObject(object value) { sbyteNumber = Convert.ToSByte(value); }
 
@@ -243,11 +235,7 @@ public partial class Arithmetic
 		/// Values at or above 2^31 wrap negative, e.g. 0xFFFFFFFF becomes -1; the bit pattern is
 		/// kept, not the magnitude.
 		/// </summary>
-		public override EmptyValue GetCategory()
-		{
-			var number = ToInt32();
-			return new Int32Value(number);
-		}
+		public override EmptyValue GetCategory() { return new Int32Value(ToInt32()); }
 
 		public override IValue CloneValue() { return new UInt32Value(uint32Number); }
 
@@ -298,17 +286,12 @@ public partial class Arithmetic
 
 		public static IValue Compare(IValue left, IValue right)
 		{
-			object rightObject;
-			int result;
-			{
-				var leftValue = left.GetObject();
-				var rightValue = right.GetObject();
-				rightObject = rightValue;
-				// Reference comparison yields a flag set rather than -1/0/1: 16 when both are the
-				// same object or both null, 8 when only the right side is null, 64 otherwise. A
-				// null left with a non-null right also gives 64.
-				result = leftValue == rightObject ? 16 : rightObject == null ? 8 : 64;
-			}
+			var leftValue = left.GetObject();
+			var rightValue = right.GetObject();
+			// Reference comparison yields a flag set rather than -1/0/1: 16 when both are the
+			// same object or both null, 8 when only the right side is null, 64 otherwise. A
+			// null left with a non-null right also gives 64.
+			var result = leftValue == rightValue ? 16 : rightValue == null ? 8 : 64;
 
 			return new Int32Value(result);
 		}
@@ -358,19 +341,12 @@ public partial class Arithmetic
 		/// </summary>
 		private static unsafe IValue FromPointer(object boxedPointer)
 		{
-			IntPtr address;
-			{
-				void* rawPointer;
-				{
-					void* unboxedPointer;
-					if (boxedPointer != null)
-						unboxedPointer = Pointer.Unbox(boxedPointer);
-					else
-						unboxedPointer = IntPtr.Zero.ToPointer();
-					rawPointer = unboxedPointer;
-				}
-				address = new IntPtr(rawPointer);
-			}
+			void* rawPointer;
+			if (boxedPointer != null)
+				rawPointer = Pointer.Unbox(boxedPointer);
+			else
+				rawPointer = IntPtr.Zero.ToPointer();
+			var address = new IntPtr(rawPointer);
 			if (IntPtr.Size == 4)
 				return new Int32Value(address.ToInt32());
 			else
@@ -384,8 +360,7 @@ public partial class Arithmetic
 		/// </summary>
 		public static unsafe IValue Subtract(IValue left, IValue right, bool checkOverflow, bool unsigned)
 		{
-			PointerValue pointer;
-			pointer = left as PointerValue ?? (PointerValue) right;
+			var pointer = left as PointerValue ?? (PointerValue) right;
 			var typeCode = pointer.GetTypeCode();
 			IntPtr address;
 			// GetTypeCode reports UInt32 only in a 32-bit process, so this branch subtracts in 32
