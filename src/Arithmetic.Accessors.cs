@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 
 public partial class Arithmetic
 {
@@ -15,10 +16,10 @@ public partial class Arithmetic
         private FieldInfo Field;
         private IValue Owner;
 
-        public FieldMember(FieldInfo reproducedField, IValue reproducedFieldOwner)
+        public FieldMember(FieldInfo field, IValue owner)
         {
-            this.Field = reproducedField;
-            this.Owner = reproducedFieldOwner;
+            this.Field = field;
+            this.Owner = owner;
         }
 
         public override object GetObject()
@@ -55,22 +56,16 @@ public partial class Arithmetic
         /// value-type element must be written back into the array afterward; reference types were
         /// changed in place and need no write-back.
         /// </summary>
-        public override void SetField(FieldInfo reproducedField, object memBytes)
+        public override void SetField(FieldInfo field, object value)
         {
-            do
+            var element = GetObject();
+            field.SetValue(element, value);
+            if (element is ValueType)
             {
-                var checking = GetObject();
-                var casting = checking;
-                var ptr2 = memBytes;
-                reproducedField.SetValue(casting, ptr2);
-                var checker = casting as ValueType;
-                if (checker != null)
-                {
-                    // Stores the modified box back at the same index; without this the field
-                    // change on a struct element would be lost.
-                    this.SetObject(casting);
-                }
-            } while (false);
+                // Stores the modified box back at the same index; without this the field
+                // change on a struct element would be lost.
+                this.SetObject(element);
+            }
         }
 
         public override object GetObject()
@@ -88,54 +83,51 @@ public partial class Arithmetic
         /// Array.SetValue does not widen or narrow boxed numbers and would throw on, for example, a
         /// boxed int written into a long[] array.
         /// </summary>
-        public override void SetObject(object localRef)
+        public override void SetObject(object value)
         {
-            var targetObj = this.array.GetType();
-            var type = targetObj.GetElementType();
-            var typeCode = Type.GetTypeCode(type);
-            switch (typeCode)
+            switch (Type.GetTypeCode(this.array.GetType().GetElementType()))
             {
                 case TypeCode.Char:
                     // Convert.ToXxx throws OverflowException when the value does not fit, e.g. 300
                     // into a byte element, rather than truncating.
-                    localRef = Convert.ToChar(localRef);
+                    value = Convert.ToChar(value);
                     break;
 
                 case TypeCode.SByte:
-                    localRef = Convert.ToSByte(localRef);
+                    value = Convert.ToSByte(value);
                     break;
 
                 case TypeCode.Byte:
-                    localRef = Convert.ToByte(localRef);
+                    value = Convert.ToByte(value);
                     break;
 
                 case TypeCode.Int16:
-                    localRef = Convert.ToInt16(localRef);
+                    value = Convert.ToInt16(value);
                     break;
 
                 case TypeCode.UInt16:
-                    localRef = Convert.ToUInt16(localRef);
+                    value = Convert.ToUInt16(value);
                     break;
 
                 case TypeCode.Int32:
-                    localRef = Convert.ToInt32(localRef);
+                    value = Convert.ToInt32(value);
                     break;
 
                 case TypeCode.UInt32:
-                    localRef = Convert.ToUInt32(localRef);
+                    value = Convert.ToUInt32(value);
                     break;
 
                 case TypeCode.Int64:
-                    localRef = Convert.ToInt64(localRef);
+                    value = Convert.ToInt64(value);
                     break;
 
                 case TypeCode.UInt64:
-                    localRef = Convert.ToUInt64(localRef);
+                    value = Convert.ToUInt64(value);
                     break;
             }
             // Element types outside the switch, such as float, double, bool or reference types,
             // are stored as given, so the value must already match the element type.
-            this.array.SetValue(localRef, this.index);
+            this.array.SetValue(value, this.index);
         }
 
         public override IValue CloneValue()
@@ -171,9 +163,9 @@ public partial class Arithmetic
             return this.method.MethodHandle.GetFunctionPointer();
         }
 
-        public override void SetObject(object value_object)
+        public override void SetObject(object value)
         {
-            this.method = (MethodBase)value_object;
+            this.method = (MethodBase)value;
         }
 
         public override object GetObject()
@@ -188,8 +180,7 @@ public partial class Arithmetic
 
         public override IValue CloneValue()
         {
-            var pointerFunc = this.method;
-            return new MethodBaseAccessor(pointerFunc);
+            return new MethodBaseAccessor(this.method);
         }
     }
 
@@ -268,19 +259,16 @@ public partial class Arithmetic
         /// </summary>
         private static IValue CreateFromIntPtr(IntPtr intPtr)
         {
-            var intPtrSize = IntPtr.Size;
-            if (intPtrSize == 4)
+            if (IntPtr.Size == 4)
             {
-                int intPtrValue = intPtr.ToInt32();
-                return new Int32Value(intPtrValue);
+                return new Int32Value(intPtr.ToInt32());
             }
-            long arg1_1 = intPtr.ToInt64();
-            return new Int64Value(arg1_1);
+            return new Int64Value(intPtr.ToInt64());
         }
 
-        public override object Instantiate(Type isT, bool auto)
+        public override object Instantiate(Type type, bool auto)
         {
-            return this.inner.Instantiate(isT, auto);
+            return this.inner.Instantiate(type, auto);
         }
 
         public override ushort ToUInt16()
@@ -305,8 +293,7 @@ public partial class Arithmetic
 
         public override IValue CloneValue()
         {
-            var IntPtr = this.pointer;
-            return new IntPtrAccessor(IntPtr);
+            return new IntPtrAccessor(this.pointer);
         }
 
         public override float ToSingle()
@@ -342,8 +329,7 @@ public partial class Arithmetic
 
         public override IValue CloneValue()
         {
-            var valTypeU = this.pointerValue;
-            return new NativeUIntValue(valTypeU);
+            return new NativeUIntValue(this.pointerValue);
         }
 
         public override uint ToUInt32()
@@ -356,9 +342,9 @@ public partial class Arithmetic
             return this.inner.ToInt16();
         }
 
-        public override object Instantiate(Type is_t, bool auto)
+        public override object Instantiate(Type type, bool auto)
         {
-            return this.inner.Instantiate(is_t, auto);
+            return this.inner.Instantiate(type, auto);
         }
 
         public override int ToInt32()
@@ -435,7 +421,7 @@ public partial class Arithmetic
             return this.pointerValue;
         }
 
-        public override System.Type GetValueType()
+        public override Type GetValueType()
         {
             return typeof(UIntPtr);
         }
@@ -500,16 +486,11 @@ public partial class Arithmetic
             UIntPtr result;
             if (IntPtr.Size == 4)
             {
-                var ptr = this.ToUInt32();
-                UInt32 checkRes = ptr;
-                result = new UIntPtr(checkRes);
-
+                result = new UIntPtr(this.ToUInt32());
             }
             else
             {
-                var rsp = this.ToUInt64();
-                ulong valTypeU = rsp;
-                result = new UIntPtr(valTypeU);
+                result = new UIntPtr(this.ToUInt64());
             }
 
             return result;
@@ -530,8 +511,7 @@ public partial class Arithmetic
             {
                 return new IntPtr(this.ToInt64());
             }
-            int val = this.ToInt32();
-            return new IntPtr(val);
+            return new IntPtr(this.ToInt32());
         }
 
         /// <summary>
@@ -539,25 +519,22 @@ public partial class Arithmetic
         /// reinterpreted as signed: a uint-backed value 0xFFFFFFFF is held as -1, a ulong-backed
         /// value above long.MaxValue becomes negative.
         /// </summary>
-        private static IValue CreateFromEnum(Enum thisEnum)
+        private static IValue CreateFromEnum(Enum value)
         {
-            TypeCode typeCode = thisEnum.GetTypeCode();
-            switch (typeCode)
+            switch (value.GetTypeCode())
             {
                 case TypeCode.SByte:
                 case TypeCode.Int16:
                 case TypeCode.Int32:
-                    return new Int32Value(Convert.ToInt32(thisEnum));
+                    return new Int32Value(Convert.ToInt32(value));
                 case TypeCode.Byte:
                 case TypeCode.UInt16:
                 case TypeCode.UInt32:
-                    uint uVal = Convert.ToUInt32(thisEnum);
-                    return new Int32Value((int)uVal);
+                    return new Int32Value((int)Convert.ToUInt32(value));
                 case TypeCode.Int64:
-                    return new Int64Value(Convert.ToInt64(thisEnum));
+                    return new Int64Value(Convert.ToInt64(value));
                 case TypeCode.UInt64:
-                    ulong ulVal = Convert.ToUInt64(thisEnum);
-                    return new Int64Value((long)ulVal);
+                    return new Int64Value((long)Convert.ToUInt64(value));
             }
 
             // Enums can only have integral underlying types, so reaching here means an underlying
@@ -565,9 +542,9 @@ public partial class Arithmetic
             throw new InvalidOperationException();
         }
 
-        public override object Instantiate(Type isT, bool auto)
+        public override object Instantiate(Type type, bool auto)
         {
-            return this.inner.Instantiate(isT, auto);
+            return this.inner.Instantiate(type, auto);
         }
 
         public override object GetObject()
@@ -620,8 +597,7 @@ public partial class Arithmetic
                 throw new ArgumentException();
             }
 
-            var val = (Enum)value;
-            enumValue = val;
+            enumValue = (Enum)value;
             this.inner = CreateFromEnum(this.enumValue);
         }
 
@@ -644,7 +620,7 @@ public partial class Arithmetic
 
         public override object GetObject()
         {
-            return System.Runtime.InteropServices.Marshal.PtrToStructure(this.Address, this.TargetType);
+            return Marshal.PtrToStructure(this.Address, this.TargetType);
         }
 
         public override Type GetValueType()
@@ -661,74 +637,70 @@ public partial class Arithmetic
         {
             // Reads two bytes at Address and reinterprets them as unsigned, e.g. stored -1 reads
             // as 65535.
-            return (ushort)System.Runtime.InteropServices.Marshal.ReadInt16(this.Address);
+            return (ushort)Marshal.ReadInt16(this.Address);
         }
 
         /// <summary>
-        /// Writes localRef into unmanaged memory at Address. Value-type targets are marshaled as a
-        /// whole struct; otherwise the write width comes from the runtime type of localRef, not
+        /// Writes value into unmanaged memory at Address. Value-type targets are marshaled as a
+        /// whole struct; otherwise the write width comes from the runtime type of value, not
         /// from TargetType, so the caller must pass a value of the intended size.
         /// </summary>
-        public override void SetObject(object localRef)
+        public override void SetObject(object value)
         {
-            if (localRef == null)
+            if (value == null)
             {
                 throw new ArgumentException();
             }
 
-            Type is_valType = this.TargetType;
-            if (is_valType.IsValueType)
+            if (this.TargetType.IsValueType)
             {
-                IntPtr intPtr = this.Address;
                 // fDeleteOld is false, so any unmanaged memory referenced by the old contents at
                 // Address is not freed before overwriting.
-                System.Runtime.InteropServices.Marshal.StructureToPtr(localRef, intPtr, false);
+                Marshal.StructureToPtr(value, this.Address, false);
                 return;
             }
 
-            Type type = localRef.GetType();
-            TypeCode typeCode = Type.GetTypeCode(type);
-            switch (typeCode)
+            switch (Type.GetTypeCode(value.GetType()))
             {
                 case TypeCode.Char:
                     // A char is written as its 16-bit code unit.
-                    System.Runtime.InteropServices.Marshal.WriteInt16(this.Address, (Int16)Convert.ToChar(localRef));
+                    Marshal.WriteInt16(this.Address, (Int16)Convert.ToChar(value));
                     return;
                 case TypeCode.SByte:
                     // Signed and unsigned values share the same bit pattern, so the unsigned cases
                     // are cast to the signed write of equal width, e.g. sbyte -1 is stored as byte
                     // 0xFF.
-                    System.Runtime.InteropServices.Marshal.WriteByte(this.Address, (Byte)Convert.ToSByte(localRef));
+                    Marshal.WriteByte(this.Address, (Byte)Convert.ToSByte(value));
                     return;
                 case TypeCode.Byte:
-                    System.Runtime.InteropServices.Marshal.WriteByte(this.Address, Convert.ToByte(localRef));
+                    Marshal.WriteByte(this.Address, Convert.ToByte(value));
                     return;
                 case TypeCode.Int16:
-                    System.Runtime.InteropServices.Marshal.WriteInt16(this.Address, Convert.ToInt16(localRef));
+                    Marshal.WriteInt16(this.Address, Convert.ToInt16(value));
                     return;
                 case TypeCode.UInt16:
-                    System.Runtime.InteropServices.Marshal.WriteInt16(this.Address, (Int16)Convert.ToUInt16(localRef));
+                    Marshal.WriteInt16(this.Address, (Int16)Convert.ToUInt16(value));
                     return;
                 case TypeCode.Int32:
-                    System.Runtime.InteropServices.Marshal.WriteInt32(this.Address, Convert.ToInt32(localRef));
+                    Marshal.WriteInt32(this.Address, Convert.ToInt32(value));
                     return;
                 case TypeCode.UInt32:
-                    System.Runtime.InteropServices.Marshal.WriteInt32(this.Address, (int)Convert.ToUInt32(localRef));
+                    Marshal.WriteInt32(this.Address, (int)Convert.ToUInt32(value));
                     return;
                 case TypeCode.Int64:
-                    System.Runtime.InteropServices.Marshal.WriteInt64(this.Address, Convert.ToInt64(localRef));
+                    Marshal.WriteInt64(this.Address, Convert.ToInt64(value));
                     return;
                 case TypeCode.UInt64:
-                    System.Runtime.InteropServices.Marshal.WriteInt64(this.Address, (long)Convert.ToUInt64(localRef));
+                    Marshal.WriteInt64(this.Address, (long)Convert.ToUInt64(value));
                     return;
                 case TypeCode.Single:
                     // Marshal has no float writer, so the IEEE 754 bits are reinterpreted as an
                     // int and written with the same 4-byte width; the double case does the same
                     // with 8 bytes.
-                    System.Runtime.InteropServices.Marshal.WriteInt32(this.Address, BitConverter.ToInt32(BitConverter.GetBytes(Convert.ToSingle(localRef)), 0));
+                    Marshal.WriteInt32(this.Address, BitConverter.ToInt32(BitConverter.GetBytes(Convert.ToSingle(value)), 0));
                     return;
                 case TypeCode.Double:
-                    System.Runtime.InteropServices.Marshal.WriteInt64(this.Address, BitConverter.ToInt64(BitConverter.GetBytes(Convert.ToDouble(localRef)), 0));
+                    Marshal.WriteInt64(this.Address, BitConverter.ToInt64(BitConverter.GetBytes(Convert.ToDouble(value)), 0));
                     return;
                 default:
                     // Types not listed, such as bool, decimal or string, have no defined raw
